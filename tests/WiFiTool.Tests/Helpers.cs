@@ -20,10 +20,12 @@ namespace WiFiTool.Tests
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "wifitool-" + Guid.NewGuid().ToString("N"));
         public readonly PrinterStandIn.Printer Printer;
 
-        public StandIn()
+        /// <param name="changes">key=value lines that replace the sample's lines of those keys</param>
+        public StandIn(params string[] changes)
         {
             Directory.CreateDirectory(Dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.state"), StateFile);
+            string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.state"));
+            File.WriteAllLines(StateFile, lines.Select(l => changes.FirstOrDefault(c => c.Split('=')[0] == l.Split('=')[0]) ?? l));
             Printer = new PrinterStandIn.Printer(StateFile);
             Printer.Start(0);
             Environment.SetEnvironmentVariable("EZIO_PRINTER", "127.0.0.1:" + Printer.Port);
@@ -86,10 +88,34 @@ namespace WiFiTool.Tests
             target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
         }
 
-        public static object Call(object target, string name, params object[] args)
+        /// <summary>Calls an event handler of the form, as its control would.</summary>
+        public static void Handler(object target, string name)
         {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
+            target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
         }
+
+        /// <summary>The values of the named controls, as the setting file keeps them.</summary>
+        public static string[] Values(Form form, params string[] names)
+        {
+            return names.Select(n =>
+            {
+                Control c = Field<Control>(form, n);
+                object value = c is ComboBox ? ((ComboBox)c).SelectedIndex : c is CheckBox ? ((CheckBox)c).Checked
+                             : c is NumericUpDown ? (object)((NumericUpDown)c).Value : c.Text;
+                return n + "=" + value;
+            }).ToArray();
+        }
+
+        public static int LanguageIndex
+        {
+            get { return (int)SettingsProperty.GetValue(Settings); }
+            set { SettingsProperty.SetValue(Settings, value); ((System.Configuration.ApplicationSettingsBase)Settings).Save(); }
+        }
+        private static object Settings
+        {
+            get { return typeof(FrmWiFi).Assembly.GetType("WiFiTool.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+        private static PropertyInfo SettingsProperty { get { return Settings.GetType().GetProperty("LanguageIndex"); } }
 
         /// <summary>Clicks the visible button, among the host's descendants, that shows this text.</summary>
         public static void Click(Control host, string text)
@@ -126,12 +152,15 @@ namespace WiFiTool.Tests
         private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<string> FileNames = new Queue<string>();
+        /// <summary>What to do with another dialog the program opens (a form of its own).</summary>
+        public Action<Form> OnForm;
         public DialogResult Answer = DialogResult.No;
 
         public Dialogs()
         {
             m_Timer.Tick += (s, e) =>
             {
+                m_Timer.Stop();
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (form.GetType().Name == "MessageBoxForm")
@@ -145,7 +174,14 @@ namespace WiFiTool.Tests
                         name.Text = FileNames.Dequeue();
                         form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                     }
+                    else if (OnForm != null && form.Modal && form.GetType().Name != "DialogForm")
+                    {
+                        Action<Form> handle = OnForm;
+                        OnForm = null;
+                        handle(form);
+                    }
                 }
+                m_Timer.Start();
             };
             m_Timer.Start();
         }
