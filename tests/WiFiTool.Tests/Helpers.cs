@@ -25,7 +25,9 @@ namespace WiFiTool.Tests
         {
             Directory.CreateDirectory(Dir);
             string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.state"));
-            File.WriteAllLines(StateFile, lines.Select(l => changes.FirstOrDefault(c => c.Split('=')[0] == l.Split('=')[0]) ?? l));
+            Func<string, string> key = l => l.Split('=')[0];
+            File.WriteAllLines(StateFile, lines.Select(l => changes.FirstOrDefault(c => key(c) == key(l)) ?? l)
+                                               .Concat(changes.Where(c => !lines.Any(l => key(l) == key(c)))));
             Printer = new PrinterStandIn.Printer(StateFile);
             Printer.Start(0);
             Environment.SetEnvironmentVariable("EZIO_PRINTER", "127.0.0.1:" + Printer.Port);
@@ -132,6 +134,20 @@ namespace WiFiTool.Tests
                 yield return child;
                 foreach (Control inner in Descendants(child)) yield return inner;
             }
+        }
+
+        /// <summary>Clicks Get or Set on the side bar and waits until the printer has taken the last section.</summary>
+        public static void SideBar(FrmWiFi frm, StandIn standIn, string button, string lastLog)
+        {
+            int seen = standIn.Log.Length;
+            Click(Field<Control>(frm, "SideBar_Left"), button);
+            Until(() => standIn.Log.Skip(seen).Any(l => l.StartsWith(lastLog)) && Field<Control>(frm, "Pnl_Main").Enabled);
+            Pump(200);
+        }
+
+        public static void Tick(FrmWiFi frm, params string[] sections)
+        {
+            foreach (string chk in sections) Field<CheckBox>(frm, chk).Checked = true;
         }
 
         /// <summary>Creates and shows the main window as a start without arguments would.</summary>
