@@ -142,7 +142,7 @@ namespace WiFiTool
                         {
                             listviewUpdate(listViewEx1, new string[]{
                                         rowData.Substring(0,RSSI_LENGTH).Trim(),
-                                        rowData.Substring(rowData.IndexOf(" ")+1,rowLength - RSSI_LENGTH - MAC_LENGTH  - SECURITY_LENGTH - TYPE_LENGTH - (rowData.IndexOf(" ") + 1)).Trim(),     
+                                        rowData.Substring(rowData.IndexOf(" ")+1,rowLength - MAC_LENGTH  - SECURITY_LENGTH - TYPE_LENGTH - (rowData.IndexOf(" ") + 1)).Trim(),     
                                         rowData.Substring(rowLength - TYPE_LENGTH-MAC_LENGTH-SECURITY_LENGTH,SECURITY_LENGTH).Trim(),
                                         rowData.Substring(rowLength - TYPE_LENGTH-MAC_LENGTH,MAC_LENGTH).Trim(),      
                                         rowData.Substring(rowLength - TYPE_LENGTH,TYPE_LENGTH).Trim()});

@@ -232,11 +232,12 @@ namespace PrinterStandIn
             string[][] networks = Networks();
             if (action == "SCAN")
             {
-                // Row laid out as WiFi_Search_Wizard cuts it: number (3), space, SSID, security
-                // padded to 16, MAC padded to 18, type padded to 3.
+                // Row laid out as WiFi_Search_Wizard cuts it: 3 characters up to the first space
+                // (the network's number, which the wizard sends back in WSETJBSS), space, SSID,
+                // security padded to 16, MAC padded to 18, type padded to 3.
                 StringBuilder scan = new StringBuilder(networks.Length + "\r\n");
                 for (int i = 0; i < networks.Length; i++)
-                    scan.Append((i + 1).ToString().PadLeft(3) + " " + networks[i][1] + networks[i][2].PadRight(16)
+                    scan.Append((i + 1).ToString().PadRight(3) + " " + networks[i][1] + networks[i][2].PadRight(16)
                                 + networks[i][3].PadRight(18) + networks[i][4].PadRight(3) + "\r\n");
                 Write("scan " + networks.Length + " networks");
                 return scan.ToString();

@@ -165,7 +165,10 @@ namespace WiFiTool.Tests
     /// <summary>Answers the message boxes and file dialogs the program opens, as a user would.</summary>
     public sealed class Dialogs : IDisposable
     {
+        // Two timers: a form handled through OnForm may open message boxes, and a timer does not
+        // tick again while its own Tick runs.
         private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly System.Windows.Forms.Timer m_FormTimer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<string> FileNames = new Queue<string>();
         /// <summary>What to do with another dialog the program opens (a form of its own).</summary>
@@ -176,7 +179,6 @@ namespace WiFiTool.Tests
         {
             m_Timer.Tick += (s, e) =>
             {
-                m_Timer.Stop();
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (form.GetType().Name == "MessageBoxForm")
@@ -190,18 +192,20 @@ namespace WiFiTool.Tests
                         name.Text = FileNames.Dequeue();
                         form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                     }
-                    else if (OnForm != null && form.Modal && form.GetType().Name != "DialogForm")
-                    {
-                        Action<Form> handle = OnForm;
-                        OnForm = null;
-                        handle(form);
-                    }
                 }
-                m_Timer.Start();
+            };
+            m_FormTimer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Namespace != "System.Windows.Forms");
+                if (OnForm == null || form == null) return;
+                Action<Form> handle = OnForm;
+                OnForm = null;
+                handle(form);
             };
             m_Timer.Start();
+            m_FormTimer.Start();
         }
 
-        public void Dispose() { m_Timer.Dispose(); }
+        public void Dispose() { m_Timer.Dispose(); m_FormTimer.Dispose(); }
     }
 }
