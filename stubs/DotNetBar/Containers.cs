@@ -386,6 +386,7 @@ namespace DevComponents.DotNetBar
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            PerformLayout();
             if (SelectedPage != null) SelectedPage.RaiseAfterPageDisplayed(null);
         }
 

@@ -38,7 +38,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         public TextBoxX()
         {
-            Button button = new Button { Dock = DockStyle.Right, Width = 22, Visible = false, Cursor = Cursors.Default };
+            Button button = new Button { Dock = DockStyle.Right, Width = 48, Visible = false, Cursor = Cursors.Default };
             ButtonCustom = new InputButtonSettings { Button = button };
             Controls.Add(button);
             // A press on the custom button reaches the box's MouseDown at the same spot, inside
@@ -58,10 +58,11 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            e.DrawBackground();
+            bool selected = (e.State & DrawItemState.Selected) != 0 && Enabled;
+            e.Graphics.FillRectangle(selected ? SystemBrushes.Highlight : Enabled ? SystemBrushes.Window : SystemBrushes.Control, e.Bounds);
             if (e.Index >= 0)
                 TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), Font, e.Bounds,
-                                      (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor,
+                                      selected ? SystemColors.HighlightText : Enabled ? ForeColor : SystemColors.GrayText,
                                       TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
             base.OnDrawItem(e);
         }
