@@ -61,11 +61,9 @@ namespace PrinterStandIn
             {
                 try
                 {
-                    while (true)
-                    {
-                        TcpClient client = m_Listener.AcceptTcpClient();
-                        new Thread(() => Serve(client)) { IsBackground = true }.Start();
-                    }
+                    // One connection at a time, in the order they come, as the driver opens them:
+                    // a file header and the file itself arrive on connections one after another.
+                    while (true) Serve(m_Listener.AcceptTcpClient());
                 }
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
