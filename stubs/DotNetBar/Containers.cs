@@ -178,7 +178,7 @@ namespace DevComponents.DotNetBar
             Panels.Changed += (s, e) => PerformLayout();
         }
 
-        public new eBorderType BorderStyle { get; set; }
+        public eBorderType BorderStyle { get; set; }
         public eDotNetBarStyle Style { get; set; }
         public SubItemsCollection Panels { get; private set; }
         public SideBarPanelItem ExpandedPanel
@@ -293,13 +293,6 @@ namespace DevComponents.DotNetBar
 
     public class WizardPageChangeEventArgs : EventArgs
     {
-        public WizardPageChangeEventArgs(WizardPage newPage, WizardPage oldPage)
-        {
-            NewPage = newPage;
-            OldPage = oldPage;
-        }
-        public WizardPage NewPage { get; private set; }
-        public WizardPage OldPage { get; private set; }
     }
 
     public class WizardPage : Panel
@@ -318,9 +311,9 @@ namespace DevComponents.DotNetBar
 
         public event WizardPageChangeEventHandler AfterPageDisplayed;
 
-        internal void RaiseAfterPageDisplayed(WizardPage oldPage)
+        internal void RaiseAfterPageDisplayed()
         {
-            if (AfterPageDisplayed != null) AfterPageDisplayed(this, new WizardPageChangeEventArgs(this, oldPage));
+            if (AfterPageDisplayed != null) AfterPageDisplayed(this, new WizardPageChangeEventArgs());
         }
 
         private void Changed() { if (Wizard != null) Wizard.UpdateButtons(); }
@@ -357,7 +350,7 @@ namespace DevComponents.DotNetBar
             };
         }
 
-        public new BorderStyle BorderStyle { get; set; }
+        public BorderStyle BorderStyle { get; set; }
         public int FinishButtonTabIndex { get; set; }
         public ElementStyle FooterStyle { get; } = new ElementStyle();
         public ElementStyle HeaderStyle { get; } = new ElementStyle();
@@ -366,7 +359,7 @@ namespace DevComponents.DotNetBar
         public Image HeaderImage { get; set; }
         public bool HelpButtonVisible { get; set; }
         public WizardPagesCollection WizardPages { get; private set; }
-        public WizardPage SelectedPage { get { return m_Index >= 0 ? WizardPages[m_Index] : null; } }
+        private WizardPage SelectedPage { get { return m_Index >= 0 ? WizardPages[m_Index] : null; } }
 
         public event CancelEventHandler NextButtonClick;
         public event CancelEventHandler FinishButtonClick;
@@ -375,19 +368,18 @@ namespace DevComponents.DotNetBar
         private void ShowPage(int index)
         {
             if (index < 0 || index >= WizardPages.Count || index == m_Index) return;
-            WizardPage old = SelectedPage;
             m_Index = index;
             for (int i = 0; i < WizardPages.Count; i++) WizardPages[i].Visible = i == index;
             UpdateButtons();
             PerformLayout();
-            if (IsHandleCreated) SelectedPage.RaiseAfterPageDisplayed(old);
+            if (IsHandleCreated) SelectedPage.RaiseAfterPageDisplayed();
         }
 
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
             PerformLayout();
-            if (SelectedPage != null) SelectedPage.RaiseAfterPageDisplayed(null);
+            if (SelectedPage != null) SelectedPage.RaiseAfterPageDisplayed();
         }
 
         internal void UpdateButtons()
