@@ -561,6 +561,7 @@ namespace WiFiTool
             StartBtn_Exit.Name = "StartBtn_Exit";
             StartBtn_Exit.SubItemsExpandWidth = 24;
             resources.ApplyResources((object)StartBtn_Exit, "StartBtn_Exit");
+            StartBtn_Exit.Click += new System.EventHandler(Btn_Exit_Click);
             // StyleMgr_Main
             StyleMgr_Main.ManagerStyle = eStyle.Office2007VistaGlass;
             // bar1

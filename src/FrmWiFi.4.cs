@@ -274,7 +274,6 @@ namespace WiFiTool
             // The settings on screen are carried over through the setting file.
             SaveFile();
             FrmWiFi frmNew = new FrmWiFi();
-            frmNew.Cbo_Language.SelectedIndex = iNewIndex;
             frmNew.StartPosition = FormStartPosition.Manual;
             frmNew.Location = this.Location;
             frmNew.FormClosed += (s, args) => this.Dispose();
@@ -306,7 +305,8 @@ namespace WiFiTool
 
         /// <summary>
         /// Once the advanced functions are unlocked, the ribbon gets back the height FrmWiFi_Load
-        /// took from it (and the window as much as it took) and shows the tab's panel.
+        /// took from it (and the window as much as it took) and shows the tab's panel and, at the
+        /// window's foot, the bar that holds ProgBar.
         /// </summary>
         private void ShowRibbon(RibbonTabItem Tab)
         {
@@ -317,6 +317,7 @@ namespace WiFiTool
                 RibbonCtrl_Main.Height = m_ToolBarHeight;
             }
             Tab.Panel.Visible = true;
+            bar1.Visible = true;
         }
 
         private void btn_QuickSetting_Click(object sender, EventArgs e)

@@ -319,6 +319,7 @@ namespace WiFiTool
 
                 Cbo_Language.SelectedIndex = langIndx;
             }
+            else Cbo_Language.SelectedIndex = iLanguageIndex;
 
             #region "Security & EAP"
             // Each section checkbox maps to the group box it controls; this mapping is what the

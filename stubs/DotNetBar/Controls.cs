@@ -106,6 +106,11 @@ namespace DevComponents.DotNetBar.Controls
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public bool TextVisible { get; set; }
+        // The printer's progress events come from its sending thread. Mono's ProgressBar, unlike the
+        // real control, may not be changed off the window's thread, so such a change is posted to it.
+        public new int Maximum { get { return base.Maximum; } set { OnOwnThread(() => base.Maximum = value); } }
+        public new int Value { get { return base.Value; } set { OnOwnThread(() => base.Value = value); } }
+        private void OnOwnThread(Action change) { if (InvokeRequired) BeginInvoke(change); else change(); }
         public eProgressItemType ProgressType
         {
             get { return m_Type; }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -102,9 +103,27 @@ namespace WiFiTool.Tests
         }
 
         [Fact]
+        public void MenuExitEndsTheProgramAndSavesTheSettingFile()
+        {
+            string use = Path.Combine(TempDir(), "WiFiTool.use");
+            int open = -1;
+            Ui.Run(() =>
+            {
+                FrmWiFi frm = Ui.OpenMain(use);
+                Set<TextBoxX>(frm, "Txt_SSID", c => c.Text = "SavedOnExit");
+                // The menu's entry for an item raises the item's click.
+                typeof(BaseItem).GetMethod("RaiseItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Field<ButtonItem>(frm, "StartBtn_Exit"), null);
+                open = Application.OpenForms.Count;
+            });
+            Assert.Equal(0, open);
+            Assert.Contains("SSID=SavedOnExit", File.ReadAllLines(use));
+        }
+
+        [Fact]
         public void PickedLanguageBringsTheWindowUpInItAndIsKept()
         {
             string basic = null, title = null, nextStart = null;
+            int[] lists = null;
             bool oldHidden = false;
             try
             {
@@ -118,7 +137,9 @@ namespace WiFiTool.Tests
                     oldHidden = !frm.Visible && again.Visible;
                     basic = Ui.Field<TabItem>(again, "Tab_Basic").Text;
                     title = again.Text;
-                    nextStart = Ui.Field<TabItem>(new FrmWiFi(), "Tab_Basic").Text;
+                    FrmWiFi next = new FrmWiFi();
+                    nextStart = Ui.Field<TabItem>(next, "Tab_Basic").Text;
+                    lists = new[] { again, next }.Select(f => Ui.Field<ComboBoxEx>(f, "Cbo_Language").SelectedIndex).ToArray();
                 });
                 Assert.Equal(3, Ui.LanguageIndex);
             }
@@ -127,6 +148,7 @@ namespace WiFiTool.Tests
             Assert.Equal("Основные", basic);
             Assert.Equal("Настройка Wi-Fi V1.13", title);
             Assert.Equal("Основные", nextStart);
+            Assert.Equal(new[] { 3, 3 }, lists);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,6 +17,11 @@ namespace WiFiTool.Tests
         private static FrmWiFi Open(StandIn standIn, params string[] args) { return Ui.OpenMain(Path.Combine(standIn.Dir, "WiFiTool.use"), args); }
         private static T F<T>(object form, string name) { return Ui.Field<T>(form, name); }
         private static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+        private static void TypeKeys(Form form, string keys)
+        {
+            foreach (char c in keys)
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyPressEventArgs(c) });
+        }
 
         [Fact]
         public void TerminalShowsThePrintersAnswer()
@@ -103,8 +109,7 @@ namespace WiFiTool.Tests
                         Assert.Equal(48, ribbon.Height);
                         Assert.DoesNotContain(ribbon.Controls.OfType<Button>(), b => b.Text == "Help" && b.Visible);
 
-                        foreach (char c in "xgallarex")
-                            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { new KeyPressEventArgs(c) });
+                        TypeKeys(frm, "xgallarex");
                         Ui.Click(ribbon, "Help");
                         Assert.Equal(F<int>(frm, "m_ToolBarHeight"), ribbon.Height);
                         Assert.Equal(height + ribbon.Height - 48 + F<Control>(frm, "bar1").Height + 8, frm.Height);
@@ -131,6 +136,37 @@ namespace WiFiTool.Tests
                 Ui.Until(() => standIn.Log.Where(l => l.StartsWith("data ")).Sum(l => int.Parse(Regex.Match(l, @"\d+").Value)) == 9000);
                 Assert.Contains("command ~S,DUMP", standIn.Log);
                 Assert.Contains("command ~Z", standIn.Log);
+            }
+        }
+
+        [Fact]
+        public void SendFileShowsItsProgressAtTheWindowsFoot()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                string file = Path.Combine(standIn.Dir, "large.prn");
+                File.WriteAllBytes(file, new byte[400 * 1024]);
+                List<int> seen = new List<int>();
+                Ui.Run(() =>
+                {
+                    using (Dialogs dialogs = new Dialogs())
+                    {
+                        FrmWiFi frm = Open(standIn);
+                        TypeKeys(frm, "gallarex");
+                        RibbonControl ribbon = F<RibbonControl>(frm, "RibbonCtrl_Main");
+                        Ui.Click(ribbon, "Help");
+                        Control bar = F<Control>(frm, "bar1");
+                        ProgressBarX progress = F<ProgressBarX>(frm, "ProgBar");
+                        using (Timer look = new Timer { Interval = 20 })
+                        {
+                            look.Tick += (s, e) => { if (bar.Visible && progress.Visible) seen.Add(progress.Value); };
+                            look.Start();
+                            dialogs.FileNames.Enqueue(file);
+                            Ui.Click(ribbon, "Send file");
+                        }
+                    }
+                });
+                Assert.True(seen.Count(v => v > 0 && v < 100) > 2, string.Join(",", seen));
             }
         }
 
