@@ -38,7 +38,10 @@ namespace DevComponents.DotNetBar.Controls
     {
         public TextBoxX()
         {
-            Button button = new Button { Dock = DockStyle.Right, Width = 48, Visible = false, Cursor = Cursors.Default };
+            Button button = new Button { Dock = DockStyle.Right, Width = 48, Visible = false, Cursor = Cursors.Default, BackColor = SystemColors.Control };
+            // Mono draws no text on a button as low as a one-line box, so the text is drawn here.
+            button.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, button.Text, button.Font, button.ClientRectangle,
+                button.Enabled ? SystemColors.ControlText : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             ButtonCustom = new InputButtonSettings { Button = button };
             Controls.Add(button);
             // A press on the custom button reaches the box's MouseDown at the same spot, inside

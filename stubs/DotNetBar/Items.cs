@@ -11,13 +11,13 @@ namespace DevComponents.DotNetBar
 {
     public class BaseItem : Component
     {
-        private string m_Text = "";
+        private string m_Text = "", m_Tooltip;
         private bool m_Visible = true, m_Enabled = true;
 
         public BaseItem() { SubItems = new SubItemsCollection(this); }
 
         public string Name { get; set; }
-        public string Tooltip { get; set; }
+        public string Tooltip { get { return m_Tooltip; } set { m_Tooltip = value; OnChanged(); } }
         public bool BeginGroup { get; set; }
         public string Text { get { return m_Text; } set { m_Text = value; OnChanged(); } }
         public bool Visible { get { return m_Visible; } set { m_Visible = value; OnChanged(); } }
@@ -149,6 +149,8 @@ namespace DevComponents.DotNetBar
         private readonly Control m_Host;
         private readonly Dictionary<BaseItem, Button> m_Buttons = new Dictionary<BaseItem, Button>();
         private readonly Action<BaseItem> m_Clicked;
+        // The window need not be active for a tooltip to show (under Xvfb with no window manager it never is).
+        private readonly ToolTip m_ToolTip = new ToolTip { ShowAlways = true };
 
         internal ItemButtons(Control host, Action<BaseItem> clicked = null)
         {
@@ -185,6 +187,7 @@ namespace DevComponents.DotNetBar
                     b.BringToFront();
                 }
                 b.Text = item.Text;
+                m_ToolTip.SetToolTip(b, item.Tooltip);
                 b.Enabled = item.Enabled;
                 b.Visible = item.Visible;
                 if (!item.Visible) continue;
