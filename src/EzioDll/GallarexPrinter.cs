@@ -299,12 +299,19 @@ namespace EzioDll
         /// </summary>
         private void SendFileThread()
         {
+            FileStream mFileStream = null;
             try
             {
-                Open();
+                // 無法開啟連接埠
+                if (!Open())
+                {
+                    m_bSuccess = false;
+                    m_CmdEndEvent.Set(); // 告訴 Main Thread 這次 event 已結束
+                    return;
+                }
 
                 int nReadSize;
-                FileStream mFileStream = File.OpenRead(m_FileName);
+                mFileStream = File.OpenRead(m_FileName);
 
                 // 無法開啟欲傳輸的檔案
                 if (mFileStream == null)
@@ -325,7 +332,7 @@ namespace EzioDll
                 m_ProgBarChangeEventArgs.Visible = true;
                 m_ProgBarChangeEventArgs.Max = 100;
                 m_ProgBarChangeEventArgs.Value = 0;
-                ProgBarChangeEvent(m_ProgBarChangeEventArgs);
+                if (ProgBarChangeEvent != null) ProgBarChangeEvent(m_ProgBarChangeEventArgs);
 
                 while (m_TransferSize < m_TotalLength)
                 {
@@ -333,7 +340,12 @@ namespace EzioDll
 
                     if (nReadSize > 0)
                     {
-                        Send(bytBuffer, nReadSize);
+                        // 印表機收不到資料則失敗
+                        if (!Send(bytBuffer, nReadSize))
+                        {
+                            m_bSuccess = false;
+                            break;
+                        }
 
                         if (m_TransferSize == 0)
                             Thread.Sleep(100);
@@ -341,7 +353,7 @@ namespace EzioDll
                         m_TransferSize += nReadSize;
                         long nPercent = (m_TransferSize * 100 / m_TotalLength);
                         m_ProgBarChangeEventArgs.Value = (int)nPercent;
-                        ProgBarChangeEvent(m_ProgBarChangeEventArgs);
+                        if (ProgBarChangeEvent != null) ProgBarChangeEvent(m_ProgBarChangeEventArgs);
                         Thread.Sleep(10);
                     }
                     else if (nReadSize == 0)
@@ -349,13 +361,13 @@ namespace EzioDll
                 }
 
                 m_ProgBarChangeEventArgs.Value = m_ProgBarChangeEventArgs.Max;
-                ProgBarChangeEvent(m_ProgBarChangeEventArgs);
+                if (ProgBarChangeEvent != null) ProgBarChangeEvent(m_ProgBarChangeEventArgs);
 
                 // 結束進度列使用
                 m_ProgBarChangeEventArgs.Visible = true;
                 m_ProgBarChangeEventArgs.Max = 100;
                 m_ProgBarChangeEventArgs.Value = 0;
-                ProgBarChangeEvent(m_ProgBarChangeEventArgs);
+                if (ProgBarChangeEvent != null) ProgBarChangeEvent(m_ProgBarChangeEventArgs);
 
                 mFileStream.Close();
                 Close();
@@ -365,6 +377,8 @@ namespace EzioDll
             catch (Exception e)
             {
                 MessageBox.Show("Error Occur in SendFileThread(). ErrMsg = " + e.ToString());
+                if (mFileStream != null) mFileStream.Close();
+                Close();
                 m_bSuccess = false;
                 m_CmdEndEvent.Set(); // 告訴 Main Thread 這次 event 已結束
             }

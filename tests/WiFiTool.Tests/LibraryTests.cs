@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using EzioDll;
 using Xunit;
@@ -64,11 +66,30 @@ namespace WiFiTool.Tests
                 File.WriteAllBytes(file, Enumerable.Range(0, 10240).Select(i => (byte)('a' + i % 26)).ToArray());
                 GallarexPrinter printer = UsbPrinter();
                 int highest = 0;
-                printer.ProgBarChangeEvent += e => highest = System.Math.Max(highest, e.Value * 100 / e.Max);
+                bool[] sent = null;
+                string[] messages = null;
+                Ui.Run(() =>
+                {
+                    using (Dialogs dialogs = new Dialogs())
+                    {
+                        // Nobody follows the progress of the first send.
+                        bool first = printer.SendFile(file);
+                        printer.ProgBarChangeEvent += e => highest = System.Math.Max(highest, e.Value * 100 / e.Max);
+                        bool second = printer.SendFile(file);
+                        // A printer that drops the connection takes no file.
+                        TcpListener dropping = new TcpListener(IPAddress.Loopback, 0);
+                        dropping.Start();
+                        dropping.BeginAcceptTcpClient(r => { TcpClient c = dropping.EndAcceptTcpClient(r); c.LingerState = new LingerOption(true, 0); c.Close(); }, null);
+                        GallarexPrinter lost = new GallarexPrinter { GlobalPortType = "NET", GlobalNetIP = "127.0.0.1", GlobalNetPort = ((IPEndPoint)dropping.LocalEndpoint).Port };
+                        sent = new[] { first, second, lost.SendFile(file) };
+                        dropping.Stop();
+                        messages = dialogs.Messages.ToArray();
+                    }
+                });
 
-                Assert.True(printer.SendFile(file));
-
-                Ui.Until(() => standIn.Log.Where(l => l.StartsWith("data ")).Sum(l => int.Parse(Regex.Match(l, @"\d+").Value)) == 10240);
+                Assert.Equal(new[] { true, true, false }, sent);
+                Assert.Empty(messages);
+                Ui.Until(() => standIn.Log.Where(l => l.StartsWith("data ")).Sum(l => int.Parse(Regex.Match(l, @"\d+").Value)) == 20480);
                 Assert.Equal(100, highest);
             }
         }
@@ -79,17 +100,21 @@ namespace WiFiTool.Tests
             using (new StandIn())
             {
                 string[] messages = null;
+                bool progressed = false;
                 Ui.Run(() =>
                 {
                     using (Dialogs dialogs = new Dialogs())
                     {
                         GallarexPrinter printer = new GallarexPrinter { GlobalPortType = "NET", GlobalNetIP = "198.51.100.7", GlobalNetPort = 9100 };
+                        printer.ProgBarChangeEvent += e => progressed = true;
                         Assert.False(printer.Open());
                         Assert.False(printer.SendString("~Z"));
+                        Assert.False(printer.SendFile(typeof(LibraryTests).Assembly.Location));
                         messages = dialogs.Messages.ToArray();
                     }
                 });
-                Assert.Equal(new[] { "openport fail", "openport fail" }, messages);
+                Assert.Equal(new[] { "openport fail", "openport fail", "openport fail" }, messages);
+                Assert.False(progressed);
             }
         }
 
