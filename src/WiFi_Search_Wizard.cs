@@ -87,14 +87,14 @@ namespace WiFiTool
             objectStatusChange(this.progressBarX1, true);
             objectStatusChange(this.btn_Search, false);
      
-                // Reads once before sending the scan command so old buffered output does not get
-                // mixed into the scan reply.
-                _FrmWifi.Printer.Command.Read(true);
-                _FrmWifi.Printer.Command.Send("^NW,WSETSCAN,1");
-
                 #region JBSS Station SCAN
                 try
                 {
+                    // Reads once before sending the scan command so old buffered output does not get
+                    // mixed into the scan reply.
+                    _FrmWifi.Printer.Command.Read(true);
+                    _FrmWifi.Printer.Command.Send("^NW,WSETSCAN,1");
+
                     int correctWifiCount = -1;
 
                     string[] delimiters = { "\r\n", "\r", "\n" };
@@ -218,7 +218,7 @@ namespace WiFiTool
         ListViewItem _getChooseItem = null;
         private void listViewEx1_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            _getChooseItem = e.Item;
+            _getChooseItem = e.IsSelected ? e.Item : null;
             wizardPage1.NextButtonEnabled = (_getChooseItem != null) ? eWizardButtonState.Auto : eWizardButtonState.False;
         }
 
@@ -313,12 +313,12 @@ namespace WiFiTool
 
         private void btn_ShowPwd_MouseDown(object sender, MouseEventArgs e)
         {
-            txt_Password.UseSystemPasswordChar = true;
+            txt_Password.UseSystemPasswordChar = false;
         }
 
         private void btn_ShowPwd_MouseUp(object sender, MouseEventArgs e)
         {
-            txt_Password.UseSystemPasswordChar = false;
+            txt_Password.UseSystemPasswordChar = true;
         }
 
         private void cbo_Index_VisibleChanged(object sender, EventArgs e)

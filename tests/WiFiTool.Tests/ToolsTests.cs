@@ -54,7 +54,7 @@ namespace WiFiTool.Tests
             using (StandIn standIn = new StandIn())
             {
                 string[] listed = null;
-                bool shortRefused = false, longAllowed = false;
+                bool shortRefused = false, longAllowed = false, shownWhilePressed = false, hiddenOnRelease = false;
                 string ssid = null;
                 Ui.Run(() =>
                 {
@@ -75,6 +75,12 @@ namespace WiFiTool.Tests
                             shortRefused = !finish.Enabled;
                             key.Text = "12345678";
                             longAllowed = finish.Enabled;
+                            Button eye = Find<Button>(wizard, "btn_ShowPwd");
+                            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(eye, new object[] { press });
+                            shownWhilePressed = !key.UseSystemPasswordChar;
+                            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(eye, new object[] { press });
+                            hiddenOnRelease = key.UseSystemPasswordChar;
                             finish.PerformClick();
                         };
                         Ui.Click(F<Control>(frm, "SideBar_Left"), "Quick setting");
@@ -86,6 +92,7 @@ namespace WiFiTool.Tests
                 Assert.Equal(new[] { "1|Guest|NONE|00:11:22:33:44:01|STA", "2|Office|WPA2-PSK|00:11:22:33:44:02|STA", "3|Legacy|WEP|00:11:22:33:44:03|STA" }, listed);
                 Assert.True(shortRefused);
                 Assert.True(longAllowed);
+                Assert.True(shownWhilePressed && hiddenOnRelease);
                 Assert.Equal("Office", ssid);
                 Assert.Equal("12345678", standIn.Get("PSKY"));
             }
