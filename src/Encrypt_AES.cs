@@ -10,7 +10,7 @@ namespace WiFiTool
     class Encrypt_AES
     {
         private byte[] Key = ASCIIEncoding.ASCII.GetBytes("KEY_HERE");
-        private byte[] IV = ASCIIEncoding.ASCII.GetBytes("GallaRex Wi-Fi Tool"); //16
+        private byte[] IV = ASCIIEncoding.ASCII.GetBytes("GallaRex Wi-Fi Tool").Take(16).ToArray(); //16
 
         public string AES_Encrypt(string Ori)
         {

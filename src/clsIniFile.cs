@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 namespace WiFiTool
@@ -39,7 +40,7 @@ namespace WiFiTool
 
         public void WriteDbl(string Section, string Key, double fValue)
         {
-            WritePrivateProfileString(Section, Key, fValue.ToString(), m_strFileName);
+            WritePrivateProfileString(Section, Key, fValue.ToString(CultureInfo.InvariantCulture), m_strFileName);
         }
 
         public string ReadString(string Section, string Key, string strDefaultValue)
@@ -76,7 +77,7 @@ namespace WiFiTool
             if (strValue == "")
                 return fDafaultValue;
             else
-                return Double.Parse(strValue);
+                return Double.Parse(strValue, CultureInfo.InvariantCulture);
         }
     }
 } 
