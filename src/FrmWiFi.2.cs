@@ -540,9 +540,11 @@ namespace WiFiTool
             else if (RBtn_COM.Checked)
             {
                 Printer.GlobalPortType = "COM";
-                // This throws when no COM port is listed. Callers that use try/catch report it in
-                // a message box.
-                Printer.GlobalComName = Cbo_COM.SelectedItem.ToString();
+                // With no COM port listed the name is left empty.
+                if (Cbo_COM.SelectedItem == null)
+                    Printer.GlobalComName = "";
+                else
+                    Printer.GlobalComName = Cbo_COM.SelectedItem.ToString();
                 Printer.GlobalBaudRate = int.Parse(Cbo_BaudRate.SelectedItem.ToString());
             }
             else if (RBtn_LPT.Checked)
@@ -639,8 +641,9 @@ namespace WiFiTool
             Get_WiFiStatus();
             if (m_bReadError == false)
             {
-                // The reads run on a worker thread so the form stays responsive. The panels are
-                // toggled through ObjectEnable because it marshals back to the UI thread.
+                // A worker thread disables the panels, has the reads run on the UI thread, since
+                // they fill its controls, and enables the panels again. The panels are toggled
+                // through ObjectEnable because it marshals back to the UI thread.
                 // Get_WiFiStatus above runs on the UI thread first, so a device that is not ready
                 // stops the process before any thread starts.
                 Thread thread = new Thread(() =>
@@ -649,33 +652,36 @@ namespace WiFiTool
                     ObjectEnable(SideBar_Left, false);
                     ObjectEnable(bar1, true);
 
-                    // Each Get_ step runs only when every earlier step left m_bReadError false.
-                    // The first failure skips the rest, but the UI is still re-enabled afterwards.
-                    Get_WlanDetail();
-                    if (m_bReadError == false)
+                    Invoke(new MethodInvoker(delegate
                     {
-                        Get_Encryption();
+                        // Each Get_ step runs only when every earlier step left m_bReadError false.
+                        // The first failure skips the rest, but the UI is still re-enabled afterwards.
+                        Get_WlanDetail();
                         if (m_bReadError == false)
                         {
-                            Get_PriorityAP();
+                            Get_Encryption();
                             if (m_bReadError == false)
                             {
-                                Get_EAP();
+                                Get_PriorityAP();
                                 if (m_bReadError == false)
                                 {
-                                    Get_Advanced();
+                                    Get_EAP();
                                     if (m_bReadError == false)
                                     {
-                                        Get_Alias();
+                                        Get_Advanced();
                                         if (m_bReadError == false)
                                         {
-                                            Get_IP();
+                                            Get_Alias();
+                                            if (m_bReadError == false)
+                                            {
+                                                Get_IP();
+                                            }
                                         }
                                     }
                                 }
                             }
                         }
-                    }
+                    }));
 
                     ObjectEnable(Pnl_Main, true); 
                     ObjectEnable(SideBar_Left, true);
@@ -732,8 +738,8 @@ namespace WiFiTool
             if (result == DialogResult.Yes)
             {
                 // Answering Yes triggers a complete re-read from the printer, the same as pressing
-                // Get.
-                Btn_GetPrinter_Click(Btn_GetPrinter, new EventArgs());
+                // Get, once the read that failed has stopped.
+                BeginInvoke(new EventHandler(Btn_GetPrinter_Click), Btn_GetPrinter, new EventArgs());
             }
         }
         #endregion
@@ -807,8 +813,10 @@ namespace WiFiTool
 
                 Printer.Close();
                 // A reply with any non-digit character, or an empty reply, is ignored and treated
-                // as ready. Only a numeric reply other than "00" raises the not-ready error.
-                if (isNumber(strResult.Trim()) == false)
+                // as ready. Only a numeric reply other than "00" raises the not-ready error; the
+                // line end a reply may carry is not part of it.
+                strResult = strResult.Trim();
+                if (isNumber(strResult) == false)
                     return;
 
                 //if Not ready.
@@ -917,8 +925,10 @@ namespace WiFiTool
             }
             catch (Exception)
             {
-                // Any exception while reading brings up the data-loss prompt, which can start a
-                // new full read. Unlike the status check, this path does not set m_bReadError.
+                // Any exception while reading stops the read and brings up the data-loss prompt,
+                // which can start a new full read.
+                m_bReadError = true;
+                Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
                 LossDataMessage();
                 return;

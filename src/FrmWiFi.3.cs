@@ -103,6 +103,8 @@ namespace WiFiTool
             {
                 // Any exception while reading closes the connection and reports lost data,
                 // whatever fields were already filled.
+                m_bReadError = true;
+                Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
                 LossDataMessage();
             }
@@ -155,13 +157,13 @@ namespace WiFiTool
                 if (Txt_WepKey_1.Enabled == true)
                 {
                     // Only lengths 0, 5, 10, 13 and 26 pass. On any other length the method
-                    // returns before Send. The lines already added to cmd for this section are
-                    // then dropped, and m_bReadError is set so the caller can stop.
+                    // closes the port and returns before Send. The lines already added to cmd for
+                    // this section are then dropped, and m_bReadError is set so the caller can stop.
                     if (Txt_WepKey_1.Text.Length != 0 &&
                         Txt_WepKey_1.Text.Length != 5 &&
                         Txt_WepKey_1.Text.Length != 10 &&
                         Txt_WepKey_1.Text.Length != 13 &&
-                        Txt_WepKey_1.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_1.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_1, "Data Length is Invalid"); return; }
+                        Txt_WepKey_1.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_1.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_1, "Data Length is Invalid"); Printer.Close(); return; }
 
                     if (RBtn_MX.Checked == true && Cbo_WepInputType1.SelectedIndex == 1)
                     {
@@ -181,7 +183,7 @@ namespace WiFiTool
                        Txt_WepKey_2.Text.Length != 5 &&
                        Txt_WepKey_2.Text.Length != 10 &&
                        Txt_WepKey_2.Text.Length != 13 &&
-                       Txt_WepKey_2.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_2.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_2, "Data Length is Invalid"); return; }
+                       Txt_WepKey_2.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_2.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_2, "Data Length is Invalid"); Printer.Close(); return; }
 
                     if (RBtn_MX.Checked == true && Cbo_WepInputType2.SelectedIndex == 1)
                     {
@@ -197,7 +199,7 @@ namespace WiFiTool
                        Txt_WepKey_3.Text.Length != 5 &&
                        Txt_WepKey_3.Text.Length != 10 &&
                        Txt_WepKey_3.Text.Length != 13 &&
-                       Txt_WepKey_3.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_3.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_3, "Data Length is Invalid"); return; }
+                       Txt_WepKey_3.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_3.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_3, "Data Length is Invalid"); Printer.Close(); return; }
 
                     if (RBtn_MX.Checked == true && Cbo_WepInputType3.SelectedIndex == 1)
                     {
@@ -213,7 +215,7 @@ namespace WiFiTool
                        Txt_WepKey_4.Text.Length != 5 &&
                        Txt_WepKey_4.Text.Length != 10 &&
                        Txt_WepKey_4.Text.Length != 13 &&
-                       Txt_WepKey_4.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_4.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_4, "Data Length is Invalid"); return; }
+                       Txt_WepKey_4.Text.Length != 26) { MessageBox.Show("[" + Lbl_WepKey_4.Text + "] Data Length is Invalid. \r\n(Acceptable data length are 0, 5, 10, 13, 26)"); m_bReadError = true; errorProvider1.SetError(Txt_WepKey_4, "Data Length is Invalid"); Printer.Close(); return; }
 
                     if (RBtn_MX.Checked == true && Cbo_WepInputType4.SelectedIndex == 1)
                     {
@@ -247,14 +249,14 @@ namespace WiFiTool
                 {
                     // A key shorter than 8 characters aborts the whole section the same way an
                     // invalid WEP length does, so nothing built so far is sent.
-                    if (Txt_WPA_PSK.Text.Length < 8) { MessageBox.Show("[" + Lbl_WPA_PSK.Text + "] Data Length is Invalid. \r\n(Acceptable data length range is 8 ~ 63"); m_bReadError = true; errorProvider1.SetError(Txt_WPA_PSK, "Data Length is Invalid"); return; }
+                    if (Txt_WPA_PSK.Text.Length < 8) { MessageBox.Show("[" + Lbl_WPA_PSK.Text + "] Data Length is Invalid. \r\n(Acceptable data length range is 8 ~ 63"); m_bReadError = true; errorProvider1.SetError(Txt_WPA_PSK, "Data Length is Invalid"); Printer.Close(); return; }
                     cmd += "^NW,WSETPSKY," + Txt_WPA_PSK.Text + "\r\n";
                 }
 
                 Printer.Command.Send(cmd);
                 Printer.Close();
             }
-            catch (System.Exception ex) { MessageBox.Show(ex.ToString()); }
+            catch (System.Exception ex) { MessageBox.Show(ex.ToString()); Printer.Close(); }
         }
 
         private void Get_Encryption()
@@ -360,6 +362,8 @@ namespace WiFiTool
             }
             catch (Exception)
             {
+                m_bReadError = true;
+                Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
                 LossDataMessage();
             }
@@ -421,7 +425,7 @@ namespace WiFiTool
                 SendCaCertificate();
             }
             catch (System.Exception ex)
-            { MessageBox.Show(ex.ToString()); }
+            { MessageBox.Show(ex.ToString()); Printer.Close(); }
         }
         #endregion
 
@@ -633,7 +637,7 @@ namespace WiFiTool
                 Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
             }
-            catch { Printer.Close(); LossDataMessage(); }
+            catch { m_bReadError = true; Printer.Command.ChangeRetryWhenRead = false; Printer.Close(); LossDataMessage(); }
         }
         #endregion
     }

@@ -34,6 +34,8 @@ namespace WiFiTool
             }
             catch (Exception)
             {
+                m_bReadError = true;
+                Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
                 LossDataMessage();
             }
@@ -57,6 +59,8 @@ namespace WiFiTool
             }
             catch (Exception)
             {
+                m_bReadError = true;
+                Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
                 LossDataMessage();
             }
@@ -88,6 +92,8 @@ namespace WiFiTool
             }
             catch (Exception)
             {
+                m_bReadError = true;
+                Printer.Command.ChangeRetryWhenRead = false;
                 Printer.Close();
                 LossDataMessage();
             }

@@ -200,7 +200,7 @@ namespace WiFiTool
                 Cbo_EAP_Method.Enabled = false;
             }
 
-            if (Cbo_Encryption.SelectedIndex == -1) Cbo_Encryption.SelectedIndex = 0;
+            if (Cbo_Encryption.SelectedIndex == -1 && Cbo_Encryption.Items.Count > 0) Cbo_Encryption.SelectedIndex = 0;
             if (Cbo_Authentication.SelectedIndex == -1) Cbo_Authentication.SelectedIndex = 0;
             if (Cbo_WPA_PSK.SelectedIndex == -1) Cbo_WPA_PSK.SelectedIndex = 0;
             if (Cbo_EAP_Method.SelectedIndex == -1) Cbo_EAP_Method.SelectedIndex = 0;

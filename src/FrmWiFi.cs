@@ -421,9 +421,9 @@ namespace WiFiTool
                     this.RBtn_USB.Checked = true;
                     for (int i = 0; i < Cbo_USB.Items.Count; i++)
                     {
-                        // If the named USB or COM port is not in the list, the selection stays
-                        // where LoadFile left it.
-                        if (Cbo_USB.Items[i].ToString() == m_Arguments[2])
+                        // If the named USB or COM port is not given or not in the list, the
+                        // selection stays where LoadFile left it.
+                        if (m_Arguments.Length > 2 && Cbo_USB.Items[i].ToString() == m_Arguments[2])
                         {
                             Cbo_USB.SelectedIndex = i;
                             break;
@@ -435,7 +435,7 @@ namespace WiFiTool
                     this.RBtn_COM.Checked = true;
                     for (int i = 0; i < Cbo_COM.Items.Count; i++)
                     {
-                        if (Cbo_COM.Items[i].ToString() == m_Arguments[2])
+                        if (m_Arguments.Length > 2 && Cbo_COM.Items[i].ToString() == m_Arguments[2])
                         {
                             Cbo_COM.SelectedIndex = i;
                             break;
@@ -443,7 +443,7 @@ namespace WiFiTool
                     }
                     for (int i = 0; i < Cbo_BaudRate.Items.Count; i++)
                     {
-                        if (Cbo_BaudRate.Items[i].ToString() == m_Arguments[3])
+                        if (m_Arguments.Length > 3 && Cbo_BaudRate.Items[i].ToString() == m_Arguments[3])
                         {
                             Cbo_BaudRate.SelectedIndex = i;
                             break;
@@ -463,9 +463,11 @@ namespace WiFiTool
                 else if (m_Arguments[1] == "-NET")
                 {
                     this.RBtn_NET.Checked = true;
-                    IpAddr.Value = m_Arguments[2];
-                    // int.Parse throws if the port argument is missing or is not a number.
-                    Num_NetPort.Value = int.Parse(m_Arguments[3]);
+                    // An address or port that is not given, or a port that is not a number,
+                    // leaves the value as it was.
+                    int nNetPort;
+                    if (m_Arguments.Length > 2) IpAddr.Value = m_Arguments[2];
+                    if (m_Arguments.Length > 3 && int.TryParse(m_Arguments[3], out nNetPort)) Num_NetPort.Value = nNetPort;
                 }
 
                 //隱藏 "IP Setting" 頁面

@@ -20,16 +20,33 @@ namespace WiFiTool.Tests
         [Fact]
         public void StartFindsTheModuleOverUsbAndEnablesGetAndSet()
         {
-            foreach (string module in new[] { "KS511V03", "GS1011M", "" })
+            foreach (string module in new[] { "KS511V03", "GS1011M", "Qbit100", "" })
                 using (StandIn standIn = new StandIn("MODULE=" + module))
                 {
                     if (module == "") Environment.SetEnvironmentVariable("EZIO_PRINTER", null);
                     Ui.Run(() =>
                     {
-                        FrmWiFi frm = Open(standIn);
-                        Assert.Equal(module != "", F<ButtonItem>(frm, "Btn_GetPrinter").Enabled && F<ButtonItem>(frm, "Btn_SetPrinter").Enabled);
-                        Assert.Equal(module.StartsWith("KS"), F<CheckBoxX>(frm, "RBtn_Others").Checked);
-                        Assert.Equal(module.StartsWith("GS"), F<CheckBoxX>(frm, "RBtn_MX").Checked);
+                        using (Dialogs dialogs = new Dialogs())
+                        {
+                            FrmWiFi frm = Open(standIn);
+                            Assert.Equal(module != "", F<ButtonItem>(frm, "Btn_GetPrinter").Enabled && F<ButtonItem>(frm, "Btn_SetPrinter").Enabled);
+                            Assert.Equal(module.StartsWith("KS") || module.StartsWith("Qbit"), F<CheckBoxX>(frm, "RBtn_Others").Checked);
+                            Assert.Equal(module.StartsWith("GS"), F<CheckBoxX>(frm, "RBtn_MX").Checked);
+                            if (module.StartsWith("Qbit"))
+                            {
+                                // A Qbit module offers no encryption in AP mode.
+                                F<ComboBoxEx>(frm, "Cbo_Type").SelectedItem = F<ComboItem>(frm, "CboItm_Type_AP");
+                                Assert.Empty(F<ComboBoxEx>(frm, "Cbo_Encryption").Items);
+                            }
+                            if (module == "")
+                            {
+                                // With no serial port listed, COM can be picked and the port just fails to open.
+                                F<ComboBox>(frm, "Cbo_COM").Items.Clear();
+                                F<RadioButton>(frm, "RBtn_COM").Checked = true;
+                                Ui.Handler(frm, "Btn_SetPrinter_Click");
+                                Assert.Equal(new[] { "openport fail" }, dialogs.Messages);
+                            }
+                        }
                     });
                 }
         }
@@ -43,8 +60,11 @@ namespace WiFiTool.Tests
                 {
                     FrmWiFi frm = Open(standIn);
                     Ui.Tick(frm, AllSections);
+                    bool filledOffTheUiThread = false;
+                    F<TextBoxX>(frm, "Txt_SSID").TextChanged += (s, e) => filledOffTheUiThread |= frm.InvokeRequired;
                     Ui.SideBar(frm, standIn, "Get", "get NS");
 
+                    Assert.False(filledOffTheUiThread);
                     Assert.Equal("Warehouse", F<TextBoxX>(frm, "Txt_SSID").Text);
                     Assert.Same(F<ComboItem>(frm, "CboItm_Sec_WPA"), F<ComboBoxEx>(frm, "Cbo_Encryption").SelectedItem);
                     Assert.Equal("oldpassword", F<TextBoxX>(frm, "Txt_WPA_PSK").Text);
