@@ -271,7 +271,7 @@ namespace WiFiTool
             RibbonCtrl_Main.CaptionVisible = true;
             RibbonCtrl_Main.Controls.Add(RibbonPnl_Comtrol);
             RibbonCtrl_Main.Controls.Add(RibbonPnl_Others);
-            resources.ApplyResources((object)RibbonCtrl_Main, "RibbonCtrl_Main");
+            resources.ApplyResources(RibbonCtrl_Main, "RibbonCtrl_Main");
             RibbonCtrl_Main.Items.AddRange(new BaseItem[] {
             RibbonTab_Control,
             RibbonTab_Help});
@@ -287,7 +287,7 @@ namespace WiFiTool
             RibbonPnl_Comtrol.ColorSchemeStyle = eDotNetBarStyle.Office2007;
             RibbonPnl_Comtrol.Controls.Add(RibbonBar_Enable);
             RibbonPnl_Comtrol.Controls.Add(RibbonBar_Config);
-            resources.ApplyResources((object)RibbonPnl_Comtrol, "RibbonPnl_Comtrol");
+            resources.ApplyResources(RibbonPnl_Comtrol, "RibbonPnl_Comtrol");
             RibbonPnl_Comtrol.Name = "RibbonPnl_Comtrol";
             RibbonPnl_Comtrol.Style.Class = "";
             RibbonPnl_Comtrol.Style.CornerType = eCornerType.Square;
@@ -302,7 +302,7 @@ namespace WiFiTool
             RibbonBar_Enable.BackgroundStyle.Class = "";
             RibbonBar_Enable.BackgroundStyle.CornerType = eCornerType.Square;
             RibbonBar_Enable.ContainerControlProcessDialogKey = true;
-            resources.ApplyResources((object)RibbonBar_Enable, "RibbonBar_Enable");
+            resources.ApplyResources(RibbonBar_Enable, "RibbonBar_Enable");
             RibbonBar_Enable.Items.AddRange(new BaseItem[] {
             Btn_EnableAll,
             Btn_DisableAll,
@@ -322,7 +322,7 @@ namespace WiFiTool
             Btn_EnableAll.ImagePosition = eImagePosition.Top;
             Btn_EnableAll.Name = "Btn_EnableAll";
             Btn_EnableAll.SubItemsExpandWidth = 0;
-            resources.ApplyResources((object)Btn_EnableAll, "Btn_EnableAll");
+            resources.ApplyResources(Btn_EnableAll, "Btn_EnableAll");
             Btn_EnableAll.Click += new System.EventHandler(Btn_EnableAll_Click);
             // Btn_DisableAll
             Btn_DisableAll.ButtonStyle = eButtonStyle.ImageAndText;
@@ -332,7 +332,7 @@ namespace WiFiTool
             Btn_DisableAll.ImagePosition = eImagePosition.Top;
             Btn_DisableAll.Name = "Btn_DisableAll";
             Btn_DisableAll.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_DisableAll, "Btn_DisableAll");
+            resources.ApplyResources(Btn_DisableAll, "Btn_DisableAll");
             Btn_DisableAll.Click += new System.EventHandler(Btn_DisableAll_Click);
             // Btn_EnableAllInPage
             Btn_EnableAllInPage.ButtonStyle = eButtonStyle.ImageAndText;
@@ -342,7 +342,7 @@ namespace WiFiTool
             Btn_EnableAllInPage.ImagePosition = eImagePosition.Top;
             Btn_EnableAllInPage.Name = "Btn_EnableAllInPage";
             Btn_EnableAllInPage.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_EnableAllInPage, "Btn_EnableAllInPage");
+            resources.ApplyResources(Btn_EnableAllInPage, "Btn_EnableAllInPage");
             Btn_EnableAllInPage.Click += new System.EventHandler(Btn_EnableAllInPage_Click);
             // Btn_DisableAllInPage
             Btn_DisableAllInPage.ButtonStyle = eButtonStyle.ImageAndText;
@@ -352,7 +352,7 @@ namespace WiFiTool
             Btn_DisableAllInPage.ImagePosition = eImagePosition.Top;
             Btn_DisableAllInPage.Name = "Btn_DisableAllInPage";
             Btn_DisableAllInPage.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_DisableAllInPage, "Btn_DisableAllInPage");
+            resources.ApplyResources(Btn_DisableAllInPage, "Btn_DisableAllInPage");
             Btn_DisableAllInPage.Click += new System.EventHandler(Btn_DisableAllInPage_Click);
             // RibbonBar_Config
             RibbonBar_Config.AutoOverflowEnabled = false;
@@ -361,7 +361,7 @@ namespace WiFiTool
             RibbonBar_Config.BackgroundStyle.Class = "";
             RibbonBar_Config.BackgroundStyle.CornerType = eCornerType.Square;
             RibbonBar_Config.ContainerControlProcessDialogKey = true;
-            resources.ApplyResources((object)RibbonBar_Config, "RibbonBar_Config");
+            resources.ApplyResources(RibbonBar_Config, "RibbonBar_Config");
             RibbonBar_Config.Items.AddRange(new BaseItem[] {
             Btn_Import,
             Btn_Export});
@@ -379,7 +379,7 @@ namespace WiFiTool
             Btn_Import.ImagePosition = eImagePosition.Top;
             Btn_Import.Name = "Btn_Import";
             Btn_Import.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_Import, "Btn_Import");
+            resources.ApplyResources(Btn_Import, "Btn_Import");
             Btn_Import.Click += new System.EventHandler(Btn_Import_Click);
             // Btn_Export
             Btn_Export.ButtonStyle = eButtonStyle.ImageAndText;
@@ -389,12 +389,12 @@ namespace WiFiTool
             Btn_Export.ImagePosition = eImagePosition.Top;
             Btn_Export.Name = "Btn_Export";
             Btn_Export.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_Export, "Btn_Export");
+            resources.ApplyResources(Btn_Export, "Btn_Export");
             Btn_Export.Click += new System.EventHandler(Btn_Export_Click);
             // RibbonPnl_Others
             RibbonPnl_Others.ColorSchemeStyle = eDotNetBarStyle.Office2007;
             RibbonPnl_Others.Controls.Add(RibbonBar_Tool);
-            resources.ApplyResources((object)RibbonPnl_Others, "RibbonPnl_Others");
+            resources.ApplyResources(RibbonPnl_Others, "RibbonPnl_Others");
             RibbonPnl_Others.Name = "RibbonPnl_Others";
             RibbonPnl_Others.Style.Class = "";
             RibbonPnl_Others.Style.CornerType = eCornerType.Square;
@@ -404,7 +404,7 @@ namespace WiFiTool
             RibbonPnl_Others.StyleMouseOver.CornerType = eCornerType.Square;
             // RibbonBar_Tool
             RibbonBar_Tool.AutoOverflowEnabled = false;
-            resources.ApplyResources((object)RibbonBar_Tool, "RibbonBar_Tool");
+            resources.ApplyResources(RibbonBar_Tool, "RibbonBar_Tool");
             RibbonBar_Tool.BackgroundMouseOverStyle.Class = "";
             RibbonBar_Tool.BackgroundMouseOverStyle.CornerType = eCornerType.Square;
             RibbonBar_Tool.BackgroundStyle.Class = "";
@@ -431,7 +431,7 @@ namespace WiFiTool
             Btn_SendFile.ImagePosition = eImagePosition.Top;
             Btn_SendFile.Name = "Btn_SendFile";
             Btn_SendFile.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_SendFile, "Btn_SendFile");
+            resources.ApplyResources(Btn_SendFile, "Btn_SendFile");
             Btn_SendFile.Click += new System.EventHandler(Btn_SendFile_Click);
             // Btn_Dump
             Btn_Dump.ButtonStyle = eButtonStyle.ImageAndText;
@@ -441,7 +441,7 @@ namespace WiFiTool
             Btn_Dump.ImagePosition = eImagePosition.Top;
             Btn_Dump.Name = "Btn_Dump";
             Btn_Dump.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_Dump, "Btn_Dump");
+            resources.ApplyResources(Btn_Dump, "Btn_Dump");
             Btn_Dump.Click += new System.EventHandler(Btn_Dump_Click);
             // Btn_Reset
             Btn_Reset.ButtonStyle = eButtonStyle.ImageAndText;
@@ -451,7 +451,7 @@ namespace WiFiTool
             Btn_Reset.ImagePosition = eImagePosition.Top;
             Btn_Reset.Name = "Btn_Reset";
             Btn_Reset.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_Reset, "Btn_Reset");
+            resources.ApplyResources(Btn_Reset, "Btn_Reset");
             Btn_Reset.Click += new System.EventHandler(Btn_Reset_Click);
             // Btn_Terminal
             Btn_Terminal.ButtonStyle = eButtonStyle.ImageAndText;
@@ -461,7 +461,7 @@ namespace WiFiTool
             Btn_Terminal.ImagePosition = eImagePosition.Top;
             Btn_Terminal.Name = "Btn_Terminal";
             Btn_Terminal.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_Terminal, "Btn_Terminal");
+            resources.ApplyResources(Btn_Terminal, "Btn_Terminal");
             Btn_Terminal.Click += new System.EventHandler(Btn_Terminal_Click);
             // Btn_FW
             Btn_FW.ButtonStyle = eButtonStyle.ImageAndText;
@@ -471,7 +471,7 @@ namespace WiFiTool
             Btn_FW.ImagePosition = eImagePosition.Top;
             Btn_FW.Name = "Btn_FW";
             Btn_FW.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_FW, "Btn_FW");
+            resources.ApplyResources(Btn_FW, "Btn_FW");
             Btn_FW.Visible = false;
             // Btn_BootLoader
             Btn_BootLoader.ButtonStyle = eButtonStyle.ImageAndText;
@@ -481,17 +481,17 @@ namespace WiFiTool
             Btn_BootLoader.ImagePosition = eImagePosition.Top;
             Btn_BootLoader.Name = "Btn_BootLoader";
             Btn_BootLoader.SubItemsExpandWidth = 14;
-            resources.ApplyResources((object)Btn_BootLoader, "Btn_BootLoader");
+            resources.ApplyResources(Btn_BootLoader, "Btn_BootLoader");
             Btn_BootLoader.Visible = false;
             // RibbonTab_Control
             RibbonTab_Control.Checked = true;
             RibbonTab_Control.Name = "RibbonTab_Control";
             RibbonTab_Control.Panel = RibbonPnl_Comtrol;
-            resources.ApplyResources((object)RibbonTab_Control, "RibbonTab_Control");
+            resources.ApplyResources(RibbonTab_Control, "RibbonTab_Control");
             // RibbonTab_Help
             RibbonTab_Help.Name = "RibbonTab_Help";
             RibbonTab_Help.Panel = RibbonPnl_Others;
-            resources.ApplyResources((object)RibbonTab_Help, "RibbonTab_Help");
+            resources.ApplyResources(RibbonTab_Help, "RibbonTab_Help");
             RibbonTab_Help.Click += new System.EventHandler(RibbonTab_Help_Click);
             // StartBtn
             StartBtn.AutoExpandOnClick = true;
@@ -503,7 +503,7 @@ namespace WiFiTool
             StartBtn.ShowSubItems = false;
             StartBtn.SubItems.AddRange(new BaseItem[] {
             StartBtn_Container1});
-            resources.ApplyResources((object)StartBtn, "StartBtn");
+            resources.ApplyResources(StartBtn, "StartBtn");
             // StartBtn_Container1
             StartBtn_Container1.BackgroundStyle.Class = "RibbonFileMenuContainer";
             StartBtn_Container1.BackgroundStyle.CornerType = eCornerType.Square;
@@ -533,20 +533,20 @@ namespace WiFiTool
             StartBtn_Import.ButtonStyle = eButtonStyle.ImageAndText;
             StartBtn_Import.Name = "StartBtn_Import";
             StartBtn_Import.SubItemsExpandWidth = 24;
-            resources.ApplyResources((object)StartBtn_Import, "StartBtn_Import");
+            resources.ApplyResources(StartBtn_Import, "StartBtn_Import");
             StartBtn_Import.Click += new System.EventHandler(Btn_Import_Click);
             // StartBtn_Export
             StartBtn_Export.ButtonStyle = eButtonStyle.ImageAndText;
             StartBtn_Export.Name = "StartBtn_Export";
             StartBtn_Export.SubItemsExpandWidth = 24;
-            resources.ApplyResources((object)StartBtn_Export, "StartBtn_Export");
+            resources.ApplyResources(StartBtn_Export, "StartBtn_Export");
             StartBtn_Export.Click += new System.EventHandler(Btn_Export_Click);
             // StartBtn_Close
             StartBtn_Close.BeginGroup = true;
             StartBtn_Close.ButtonStyle = eButtonStyle.ImageAndText;
             StartBtn_Close.Name = "StartBtn_Close";
             StartBtn_Close.SubItemsExpandWidth = 24;
-            resources.ApplyResources((object)StartBtn_Close, "StartBtn_Close");
+            resources.ApplyResources(StartBtn_Close, "StartBtn_Close");
             StartBtn_Close.Click += new System.EventHandler(Btn_Exit_Click);
             // StartBtn_Container4
             StartBtn_Container4.BackgroundStyle.Class = "RibbonFileMenuBottomContainer";
@@ -560,14 +560,14 @@ namespace WiFiTool
             StartBtn_Exit.ColorTable = eButtonColor.OrangeWithBackground;
             StartBtn_Exit.Name = "StartBtn_Exit";
             StartBtn_Exit.SubItemsExpandWidth = 24;
-            resources.ApplyResources((object)StartBtn_Exit, "StartBtn_Exit");
+            resources.ApplyResources(StartBtn_Exit, "StartBtn_Exit");
             StartBtn_Exit.Click += new System.EventHandler(Btn_Exit_Click);
             // StyleMgr_Main
             StyleMgr_Main.ManagerStyle = eStyle.Office2007VistaGlass;
             // bar1
             bar1.AntiAlias = true;
             bar1.Controls.Add(ProgBar);
-            resources.ApplyResources((object)bar1, "bar1");
+            resources.ApplyResources(bar1, "bar1");
             bar1.Name = "bar1";
             bar1.Stretch = true;
             bar1.Style = eDotNetBarStyle.Office2007;
@@ -575,12 +575,12 @@ namespace WiFiTool
             // ProgBar
             ProgBar.BackgroundStyle.Class = "";
             ProgBar.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)ProgBar, "ProgBar");
+            resources.ApplyResources(ProgBar, "ProgBar");
             ProgBar.Name = "ProgBar";
             ProgBar.TextVisible = true;
             // tabControlPanel5
             tabControlPanel5.Controls.Add(Pnl_WLAN_Security_Main);
-            resources.ApplyResources((object)tabControlPanel5, "tabControlPanel5");
+            resources.ApplyResources(tabControlPanel5, "tabControlPanel5");
             tabControlPanel5.Name = "tabControlPanel5";
             tabControlPanel5.Style.BackColor1.Color = System.Drawing.Color.FromArgb(142, 179, 231);
             tabControlPanel5.Style.BackColor2.Color = System.Drawing.Color.FromArgb(223, 237, 254);
@@ -590,7 +590,7 @@ namespace WiFiTool
             tabControlPanel5.Style.GradientAngle = 90;
             tabControlPanel5.TabItem = Tab_Security;
             // Pnl_WLAN_Security_Main
-            resources.ApplyResources((object)Pnl_WLAN_Security_Main, "Pnl_WLAN_Security_Main");
+            resources.ApplyResources(Pnl_WLAN_Security_Main, "Pnl_WLAN_Security_Main");
             Pnl_WLAN_Security_Main.CanvasColor = System.Drawing.SystemColors.Control;
             Pnl_WLAN_Security_Main.ColorSchemeStyle = eDotNetBarStyle.VS2005;
             Pnl_WLAN_Security_Main.Controls.Add(Chk_EAP);
@@ -606,17 +606,17 @@ namespace WiFiTool
             Pnl_WLAN_Security_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
             Pnl_WLAN_Security_Main.Style.GradientAngle = 90;
             // Chk_EAP
-            resources.ApplyResources((object)Chk_EAP, "Chk_EAP");
+            resources.ApplyResources(Chk_EAP, "Chk_EAP");
             Chk_EAP.Name = "Chk_EAP";
             Chk_EAP.UseVisualStyleBackColor = true;
             Chk_EAP.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Chk_Encryption
-            resources.ApplyResources((object)Chk_Encryption, "Chk_Encryption");
+            resources.ApplyResources(Chk_Encryption, "Chk_Encryption");
             Chk_Encryption.Name = "Chk_Encryption";
             Chk_Encryption.UseVisualStyleBackColor = true;
             Chk_Encryption.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Grp_Encryption
-            resources.ApplyResources((object)Grp_Encryption, "Grp_Encryption");
+            resources.ApplyResources(Grp_Encryption, "Grp_Encryption");
             Grp_Encryption.Controls.Add(Cbo_WPA_PSK);
             Grp_Encryption.Controls.Add(Lbl_WPA_PSK_Enc);
             Grp_Encryption.Controls.Add(Txt_WPA_PSK);
@@ -652,7 +652,7 @@ namespace WiFiTool
             Cbo_WPA_PSK.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_WPA_PSK.ForeColor = System.Drawing.Color.Black;
             Cbo_WPA_PSK.FormattingEnabled = true;
-            resources.ApplyResources((object)Cbo_WPA_PSK, "Cbo_WPA_PSK");
+            resources.ApplyResources(Cbo_WPA_PSK, "Cbo_WPA_PSK");
             Cbo_WPA_PSK.Items.AddRange(new object[] {
             CboItm_PSK_TKIP,
             CboItm_PSK_AES,
@@ -660,21 +660,21 @@ namespace WiFiTool
             Cbo_WPA_PSK.Name = "Cbo_WPA_PSK";
             Cbo_WPA_PSK.Style = eDotNetBarStyle.Office2007;
             // CboItm_PSK_TKIP
-            resources.ApplyResources((object)CboItm_PSK_TKIP, "CboItm_PSK_TKIP");
+            resources.ApplyResources(CboItm_PSK_TKIP, "CboItm_PSK_TKIP");
             // CboItm_PSK_AES
-            resources.ApplyResources((object)CboItm_PSK_AES, "CboItm_PSK_AES");
+            resources.ApplyResources(CboItm_PSK_AES, "CboItm_PSK_AES");
             // CboItm_PSK_Auto
-            resources.ApplyResources((object)CboItm_PSK_Auto, "CboItm_PSK_Auto");
+            resources.ApplyResources(CboItm_PSK_Auto, "CboItm_PSK_Auto");
             // Lbl_WPA_PSK_Enc
             Lbl_WPA_PSK_Enc.BackgroundStyle.Class = "";
             Lbl_WPA_PSK_Enc.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WPA_PSK_Enc, "Lbl_WPA_PSK_Enc");
+            resources.ApplyResources(Lbl_WPA_PSK_Enc, "Lbl_WPA_PSK_Enc");
             Lbl_WPA_PSK_Enc.ForeColor = System.Drawing.Color.Black;
             Lbl_WPA_PSK_Enc.Name = "Lbl_WPA_PSK_Enc";
             // Txt_WPA_PSK
             Txt_WPA_PSK.Border.Class = "TextBoxBorder";
             Txt_WPA_PSK.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_WPA_PSK, "Txt_WPA_PSK");
+            resources.ApplyResources(Txt_WPA_PSK, "Txt_WPA_PSK");
             Txt_WPA_PSK.ButtonCustom.Text = resources.GetString("Txt_WPA_PSK.ButtonCustom.Text");
             Txt_WPA_PSK.ButtonCustom.Visible = true;
             Txt_WPA_PSK.Name = "Txt_WPA_PSK";
@@ -684,11 +684,11 @@ namespace WiFiTool
             // Lbl_WPA_PSK
             Lbl_WPA_PSK.BackgroundStyle.Class = "";
             Lbl_WPA_PSK.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WPA_PSK, "Lbl_WPA_PSK");
+            resources.ApplyResources(Lbl_WPA_PSK, "Lbl_WPA_PSK");
             Lbl_WPA_PSK.ForeColor = System.Drawing.Color.Black;
             Lbl_WPA_PSK.Name = "Lbl_WPA_PSK";
             // Cbo_WepInputType4
-            resources.ApplyResources((object)Cbo_WepInputType4, "Cbo_WepInputType4");
+            resources.ApplyResources(Cbo_WepInputType4, "Cbo_WepInputType4");
             Cbo_WepInputType4.DisplayMember = "Text";
             Cbo_WepInputType4.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepInputType4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -701,11 +701,11 @@ namespace WiFiTool
             Cbo_WepInputType4.Style = eDotNetBarStyle.Office2007;
             Cbo_WepInputType4.SelectedIndexChanged += new System.EventHandler(Cbo_WepInputType4_SelectedIndexChanged);
             // comboItem5
-            resources.ApplyResources((object)comboItem5, "comboItem5");
+            resources.ApplyResources(comboItem5, "comboItem5");
             // comboItem6
-            resources.ApplyResources((object)comboItem6, "comboItem6");
+            resources.ApplyResources(comboItem6, "comboItem6");
             // Cbo_Encryption
-            resources.ApplyResources((object)Cbo_Encryption, "Cbo_Encryption");
+            resources.ApplyResources(Cbo_Encryption, "Cbo_Encryption");
             Cbo_Encryption.DisplayMember = "Text";
             Cbo_Encryption.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_Encryption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -724,23 +724,23 @@ namespace WiFiTool
             Cbo_Encryption.Style = eDotNetBarStyle.Office2007;
             Cbo_Encryption.SelectedIndexChanged += new System.EventHandler(Cbo_Encryption_SelectedIndexChanged);
             // CboItm_Sec_None
-            resources.ApplyResources((object)CboItm_Sec_None, "CboItm_Sec_None");
+            resources.ApplyResources(CboItm_Sec_None, "CboItm_Sec_None");
             // CboItm_Sec_WEP
-            resources.ApplyResources((object)CboItm_Sec_WEP, "CboItm_Sec_WEP");
+            resources.ApplyResources(CboItm_Sec_WEP, "CboItm_Sec_WEP");
             // CboItm_Sec_WPA
-            resources.ApplyResources((object)CboItm_Sec_WPA, "CboItm_Sec_WPA");
+            resources.ApplyResources(CboItm_Sec_WPA, "CboItm_Sec_WPA");
             // CboItm_Sec_WPA2
-            resources.ApplyResources((object)CboItm_Sec_WPA2, "CboItm_Sec_WPA2");
+            resources.ApplyResources(CboItm_Sec_WPA2, "CboItm_Sec_WPA2");
             // CboItm_Sec_MIX
-            resources.ApplyResources((object)CboItm_Sec_MIX, "CboItm_Sec_MIX");
+            resources.ApplyResources(CboItm_Sec_MIX, "CboItm_Sec_MIX");
             // cboItem_WPAx
-            resources.ApplyResources((object)cboItem_WPAx, "cboItem_WPAx");
+            resources.ApplyResources(cboItem_WPAx, "cboItem_WPAx");
             // cboItem_WPA2x
-            resources.ApplyResources((object)cboItem_WPA2x, "cboItem_WPA2x");
+            resources.ApplyResources(cboItem_WPA2x, "cboItem_WPA2x");
             // cboItem_WEPx
-            resources.ApplyResources((object)cboItem_WEPx, "cboItem_WEPx");
+            resources.ApplyResources(cboItem_WEPx, "cboItem_WEPx");
             // Cbo_WepInputType3
-            resources.ApplyResources((object)Cbo_WepInputType3, "Cbo_WepInputType3");
+            resources.ApplyResources(Cbo_WepInputType3, "Cbo_WepInputType3");
             Cbo_WepInputType3.DisplayMember = "Text";
             Cbo_WepInputType3.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepInputType3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -753,17 +753,17 @@ namespace WiFiTool
             Cbo_WepInputType3.Style = eDotNetBarStyle.Office2007;
             Cbo_WepInputType3.SelectedIndexChanged += new System.EventHandler(Cbo_WepInputType3_SelectedIndexChanged);
             // comboItem3
-            resources.ApplyResources((object)comboItem3, "comboItem3");
+            resources.ApplyResources(comboItem3, "comboItem3");
             // comboItem4
-            resources.ApplyResources((object)comboItem4, "comboItem4");
+            resources.ApplyResources(comboItem4, "comboItem4");
             // Lbl_Encryption
             Lbl_Encryption.BackgroundStyle.Class = "";
             Lbl_Encryption.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_Encryption, "Lbl_Encryption");
+            resources.ApplyResources(Lbl_Encryption, "Lbl_Encryption");
             Lbl_Encryption.ForeColor = System.Drawing.Color.Black;
             Lbl_Encryption.Name = "Lbl_Encryption";
             // Cbo_WepInputType2
-            resources.ApplyResources((object)Cbo_WepInputType2, "Cbo_WepInputType2");
+            resources.ApplyResources(Cbo_WepInputType2, "Cbo_WepInputType2");
             Cbo_WepInputType2.DisplayMember = "Text";
             Cbo_WepInputType2.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepInputType2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -776,11 +776,11 @@ namespace WiFiTool
             Cbo_WepInputType2.Style = eDotNetBarStyle.Office2007;
             Cbo_WepInputType2.SelectedIndexChanged += new System.EventHandler(Cbo_WepInputType2_SelectedIndexChanged);
             // comboItem1
-            resources.ApplyResources((object)comboItem1, "comboItem1");
+            resources.ApplyResources(comboItem1, "comboItem1");
             // comboItem2
-            resources.ApplyResources((object)comboItem2, "comboItem2");
+            resources.ApplyResources(comboItem2, "comboItem2");
             // Cbo_Authentication
-            resources.ApplyResources((object)Cbo_Authentication, "Cbo_Authentication");
+            resources.ApplyResources(Cbo_Authentication, "Cbo_Authentication");
             Cbo_Authentication.DisplayMember = "Text";
             Cbo_Authentication.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_Authentication.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -793,15 +793,15 @@ namespace WiFiTool
             Cbo_Authentication.Name = "Cbo_Authentication";
             Cbo_Authentication.Style = eDotNetBarStyle.Office2007;
             // CboItm_NWA_Open
-            resources.ApplyResources((object)CboItm_NWA_Open, "CboItm_NWA_Open");
+            resources.ApplyResources(CboItm_NWA_Open, "CboItm_NWA_Open");
             // CboItm_NWA_Shared
-            resources.ApplyResources((object)CboItm_NWA_Shared, "CboItm_NWA_Shared");
+            resources.ApplyResources(CboItm_NWA_Shared, "CboItm_NWA_Shared");
             // CboItm_NWA_Auto
-            resources.ApplyResources((object)CboItm_NWA_Auto, "CboItm_NWA_Auto");
+            resources.ApplyResources(CboItm_NWA_Auto, "CboItm_NWA_Auto");
             // Txt_WepKey_1
             Txt_WepKey_1.Border.Class = "TextBoxBorder";
             Txt_WepKey_1.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_WepKey_1, "Txt_WepKey_1");
+            resources.ApplyResources(Txt_WepKey_1, "Txt_WepKey_1");
             Txt_WepKey_1.ButtonCustom.Text = resources.GetString("Txt_WepKey_1.ButtonCustom.Text");
             Txt_WepKey_1.ButtonCustom.Visible = true;
             Txt_WepKey_1.Name = "Txt_WepKey_1";
@@ -811,13 +811,13 @@ namespace WiFiTool
             // Lbl_Authentication
             Lbl_Authentication.BackgroundStyle.Class = "";
             Lbl_Authentication.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_Authentication, "Lbl_Authentication");
+            resources.ApplyResources(Lbl_Authentication, "Lbl_Authentication");
             Lbl_Authentication.ForeColor = System.Drawing.Color.Black;
             Lbl_Authentication.Name = "Lbl_Authentication";
             // Txt_WepKey_4
             Txt_WepKey_4.Border.Class = "TextBoxBorder";
             Txt_WepKey_4.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_WepKey_4, "Txt_WepKey_4");
+            resources.ApplyResources(Txt_WepKey_4, "Txt_WepKey_4");
             Txt_WepKey_4.ButtonCustom.Text = resources.GetString("Txt_WepKey_4.ButtonCustom.Text");
             Txt_WepKey_4.ButtonCustom.Visible = true;
             Txt_WepKey_4.Name = "Txt_WepKey_4";
@@ -827,13 +827,13 @@ namespace WiFiTool
             // Lbl_WepDefaultKey
             Lbl_WepDefaultKey.BackgroundStyle.Class = "";
             Lbl_WepDefaultKey.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WepDefaultKey, "Lbl_WepDefaultKey");
+            resources.ApplyResources(Lbl_WepDefaultKey, "Lbl_WepDefaultKey");
             Lbl_WepDefaultKey.ForeColor = System.Drawing.Color.Black;
             Lbl_WepDefaultKey.Name = "Lbl_WepDefaultKey";
             // Txt_WepKey_3
             Txt_WepKey_3.Border.Class = "TextBoxBorder";
             Txt_WepKey_3.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_WepKey_3, "Txt_WepKey_3");
+            resources.ApplyResources(Txt_WepKey_3, "Txt_WepKey_3");
             Txt_WepKey_3.ButtonCustom.Text = resources.GetString("Txt_WepKey_3.ButtonCustom.Text");
             Txt_WepKey_3.ButtonCustom.Visible = true;
             Txt_WepKey_3.Name = "Txt_WepKey_3";
@@ -843,13 +843,13 @@ namespace WiFiTool
             // Lbl_WepKey_3
             Lbl_WepKey_3.BackgroundStyle.Class = "";
             Lbl_WepKey_3.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WepKey_3, "Lbl_WepKey_3");
+            resources.ApplyResources(Lbl_WepKey_3, "Lbl_WepKey_3");
             Lbl_WepKey_3.ForeColor = System.Drawing.Color.Black;
             Lbl_WepKey_3.Name = "Lbl_WepKey_3";
             // Txt_WepKey_2
             Txt_WepKey_2.Border.Class = "TextBoxBorder";
             Txt_WepKey_2.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_WepKey_2, "Txt_WepKey_2");
+            resources.ApplyResources(Txt_WepKey_2, "Txt_WepKey_2");
             Txt_WepKey_2.ButtonCustom.Text = resources.GetString("Txt_WepKey_2.ButtonCustom.Text");
             Txt_WepKey_2.ButtonCustom.Visible = true;
             Txt_WepKey_2.Name = "Txt_WepKey_2";
@@ -859,11 +859,11 @@ namespace WiFiTool
             // Lbl_WepKey_4
             Lbl_WepKey_4.BackgroundStyle.Class = "";
             Lbl_WepKey_4.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WepKey_4, "Lbl_WepKey_4");
+            resources.ApplyResources(Lbl_WepKey_4, "Lbl_WepKey_4");
             Lbl_WepKey_4.ForeColor = System.Drawing.Color.Black;
             Lbl_WepKey_4.Name = "Lbl_WepKey_4";
             // Cbo_WepInputType1
-            resources.ApplyResources((object)Cbo_WepInputType1, "Cbo_WepInputType1");
+            resources.ApplyResources(Cbo_WepInputType1, "Cbo_WepInputType1");
             Cbo_WepInputType1.DisplayMember = "Text";
             Cbo_WepInputType1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepInputType1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -876,16 +876,16 @@ namespace WiFiTool
             Cbo_WepInputType1.Style = eDotNetBarStyle.Office2007;
             Cbo_WepInputType1.SelectedIndexChanged += new System.EventHandler(Cbo_WepInputType1_SelectedIndexChanged);
             // comboItem184
-            resources.ApplyResources((object)comboItem184, "comboItem184");
+            resources.ApplyResources(comboItem184, "comboItem184");
             // comboItem187
-            resources.ApplyResources((object)comboItem187, "comboItem187");
+            resources.ApplyResources(comboItem187, "comboItem187");
             // Cbo_WepDefaultKey
             Cbo_WepDefaultKey.DisplayMember = "Text";
             Cbo_WepDefaultKey.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepDefaultKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_WepDefaultKey.ForeColor = System.Drawing.Color.Black;
             Cbo_WepDefaultKey.FormattingEnabled = true;
-            resources.ApplyResources((object)Cbo_WepDefaultKey, "Cbo_WepDefaultKey");
+            resources.ApplyResources(Cbo_WepDefaultKey, "Cbo_WepDefaultKey");
             Cbo_WepDefaultKey.Items.AddRange(new object[] {
             comboItem142,
             comboItem143,
@@ -894,20 +894,20 @@ namespace WiFiTool
             Cbo_WepDefaultKey.Name = "Cbo_WepDefaultKey";
             Cbo_WepDefaultKey.Style = eDotNetBarStyle.Office2007;
             // comboItem142
-            resources.ApplyResources((object)comboItem142, "comboItem142");
+            resources.ApplyResources(comboItem142, "comboItem142");
             // comboItem143
-            resources.ApplyResources((object)comboItem143, "comboItem143");
+            resources.ApplyResources(comboItem143, "comboItem143");
             // comboItem177
-            resources.ApplyResources((object)comboItem177, "comboItem177");
+            resources.ApplyResources(comboItem177, "comboItem177");
             // comboItem178
-            resources.ApplyResources((object)comboItem178, "comboItem178");
+            resources.ApplyResources(comboItem178, "comboItem178");
             // Cbo_WepKey_2
             Cbo_WepKey_2.DisplayMember = "Text";
             Cbo_WepKey_2.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepKey_2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_WepKey_2.ForeColor = System.Drawing.Color.Black;
             Cbo_WepKey_2.FormattingEnabled = true;
-            resources.ApplyResources((object)Cbo_WepKey_2, "Cbo_WepKey_2");
+            resources.ApplyResources(Cbo_WepKey_2, "Cbo_WepKey_2");
             Cbo_WepKey_2.Items.AddRange(new object[] {
             comboItem174,
             comboItem180,
@@ -916,15 +916,15 @@ namespace WiFiTool
             Cbo_WepKey_2.Style = eDotNetBarStyle.Office2007;
             Cbo_WepKey_2.SelectedIndexChanged += new System.EventHandler(Cbo_WepKey_2_SelectedIndexChanged);
             // comboItem174
-            resources.ApplyResources((object)comboItem174, "comboItem174");
+            resources.ApplyResources(comboItem174, "comboItem174");
             // comboItem180
-            resources.ApplyResources((object)comboItem180, "comboItem180");
+            resources.ApplyResources(comboItem180, "comboItem180");
             // comboItem181
-            resources.ApplyResources((object)comboItem181, "comboItem181");
+            resources.ApplyResources(comboItem181, "comboItem181");
             // Lbl_WepKey_2
             Lbl_WepKey_2.BackgroundStyle.Class = "";
             Lbl_WepKey_2.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WepKey_2, "Lbl_WepKey_2");
+            resources.ApplyResources(Lbl_WepKey_2, "Lbl_WepKey_2");
             Lbl_WepKey_2.ForeColor = System.Drawing.Color.Black;
             Lbl_WepKey_2.Name = "Lbl_WepKey_2";
             // Cbo_WepKey_3
@@ -933,7 +933,7 @@ namespace WiFiTool
             Cbo_WepKey_3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_WepKey_3.ForeColor = System.Drawing.Color.Black;
             Cbo_WepKey_3.FormattingEnabled = true;
-            resources.ApplyResources((object)Cbo_WepKey_3, "Cbo_WepKey_3");
+            resources.ApplyResources(Cbo_WepKey_3, "Cbo_WepKey_3");
             Cbo_WepKey_3.Items.AddRange(new object[] {
             comboItem121,
             comboItem141,
@@ -942,15 +942,15 @@ namespace WiFiTool
             Cbo_WepKey_3.Style = eDotNetBarStyle.Office2007;
             Cbo_WepKey_3.SelectedIndexChanged += new System.EventHandler(Cbo_WepKey_3_SelectedIndexChanged);
             // comboItem121
-            resources.ApplyResources((object)comboItem121, "comboItem121");
+            resources.ApplyResources(comboItem121, "comboItem121");
             // comboItem141
-            resources.ApplyResources((object)comboItem141, "comboItem141");
+            resources.ApplyResources(comboItem141, "comboItem141");
             // comboItem146
-            resources.ApplyResources((object)comboItem146, "comboItem146");
+            resources.ApplyResources(comboItem146, "comboItem146");
             // Lbl_WepKey_1
             Lbl_WepKey_1.BackgroundStyle.Class = "";
             Lbl_WepKey_1.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_WepKey_1, "Lbl_WepKey_1");
+            resources.ApplyResources(Lbl_WepKey_1, "Lbl_WepKey_1");
             Lbl_WepKey_1.ForeColor = System.Drawing.Color.Black;
             Lbl_WepKey_1.Name = "Lbl_WepKey_1";
             // Cbo_WepKey_4
@@ -959,7 +959,7 @@ namespace WiFiTool
             Cbo_WepKey_4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_WepKey_4.ForeColor = System.Drawing.Color.Black;
             Cbo_WepKey_4.FormattingEnabled = true;
-            resources.ApplyResources((object)Cbo_WepKey_4, "Cbo_WepKey_4");
+            resources.ApplyResources(Cbo_WepKey_4, "Cbo_WepKey_4");
             Cbo_WepKey_4.Items.AddRange(new object[] {
             comboItem118,
             comboItem119,
@@ -968,18 +968,18 @@ namespace WiFiTool
             Cbo_WepKey_4.Style = eDotNetBarStyle.Office2007;
             Cbo_WepKey_4.SelectedIndexChanged += new System.EventHandler(Cbo_WepKey_4_SelectedIndexChanged);
             // comboItem118
-            resources.ApplyResources((object)comboItem118, "comboItem118");
+            resources.ApplyResources(comboItem118, "comboItem118");
             // comboItem119
-            resources.ApplyResources((object)comboItem119, "comboItem119");
+            resources.ApplyResources(comboItem119, "comboItem119");
             // comboItem120
-            resources.ApplyResources((object)comboItem120, "comboItem120");
+            resources.ApplyResources(comboItem120, "comboItem120");
             // Cbo_WepKey_1
             Cbo_WepKey_1.DisplayMember = "Text";
             Cbo_WepKey_1.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_WepKey_1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_WepKey_1.ForeColor = System.Drawing.Color.Black;
             Cbo_WepKey_1.FormattingEnabled = true;
-            resources.ApplyResources((object)Cbo_WepKey_1, "Cbo_WepKey_1");
+            resources.ApplyResources(Cbo_WepKey_1, "Cbo_WepKey_1");
             Cbo_WepKey_1.Items.AddRange(new object[] {
             comboItem175,
             comboItem176,
@@ -988,13 +988,13 @@ namespace WiFiTool
             Cbo_WepKey_1.Style = eDotNetBarStyle.Office2007;
             Cbo_WepKey_1.SelectedIndexChanged += new System.EventHandler(Cbo_WepKey_1_SelectedIndexChanged);
             // comboItem175
-            resources.ApplyResources((object)comboItem175, "comboItem175");
+            resources.ApplyResources(comboItem175, "comboItem175");
             // comboItem176
-            resources.ApplyResources((object)comboItem176, "comboItem176");
+            resources.ApplyResources(comboItem176, "comboItem176");
             // comboItem179
-            resources.ApplyResources((object)comboItem179, "comboItem179");
+            resources.ApplyResources(comboItem179, "comboItem179");
             // Grp_EAP
-            resources.ApplyResources((object)Grp_EAP, "Grp_EAP");
+            resources.ApplyResources(Grp_EAP, "Grp_EAP");
             Grp_EAP.Controls.Add(Num_EAP_Interval);
             Grp_EAP.Controls.Add(Txt_EAP_Pwd);
             Grp_EAP.Controls.Add(Txt_EAP_Acc);
@@ -1016,7 +1016,7 @@ namespace WiFiTool
             Grp_EAP.Name = "Grp_EAP";
             Grp_EAP.TabStop = false;
             // Num_EAP_Interval
-            resources.ApplyResources((object)Num_EAP_Interval, "Num_EAP_Interval");
+            resources.ApplyResources(Num_EAP_Interval, "Num_EAP_Interval");
             Num_EAP_Interval.ForeColor = System.Drawing.Color.Black;
             Num_EAP_Interval.Maximum = new decimal(new int[] {
             4320,
@@ -1037,7 +1037,7 @@ namespace WiFiTool
             // Txt_EAP_Pwd
             Txt_EAP_Pwd.Border.Class = "TextBoxBorder";
             Txt_EAP_Pwd.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_EAP_Pwd, "Txt_EAP_Pwd");
+            resources.ApplyResources(Txt_EAP_Pwd, "Txt_EAP_Pwd");
             Txt_EAP_Pwd.ButtonCustom.Text = resources.GetString("Txt_EAP_Pwd.ButtonCustom.Text");
             Txt_EAP_Pwd.ButtonCustom.Visible = true;
             Txt_EAP_Pwd.Name = "Txt_EAP_Pwd";
@@ -1046,28 +1046,28 @@ namespace WiFiTool
             // Txt_EAP_Acc
             Txt_EAP_Acc.Border.Class = "TextBoxBorder";
             Txt_EAP_Acc.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_EAP_Acc, "Txt_EAP_Acc");
+            resources.ApplyResources(Txt_EAP_Acc, "Txt_EAP_Acc");
             Txt_EAP_Acc.Name = "Txt_EAP_Acc";
             // Lbl_EAP_Interval
             Lbl_EAP_Interval.BackgroundStyle.Class = "";
             Lbl_EAP_Interval.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_EAP_Interval, "Lbl_EAP_Interval");
+            resources.ApplyResources(Lbl_EAP_Interval, "Lbl_EAP_Interval");
             Lbl_EAP_Interval.ForeColor = System.Drawing.Color.Black;
             Lbl_EAP_Interval.Name = "Lbl_EAP_Interval";
             // Lbl_EAP_Pwd
             Lbl_EAP_Pwd.BackgroundStyle.Class = "";
             Lbl_EAP_Pwd.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_EAP_Pwd, "Lbl_EAP_Pwd");
+            resources.ApplyResources(Lbl_EAP_Pwd, "Lbl_EAP_Pwd");
             Lbl_EAP_Pwd.ForeColor = System.Drawing.Color.Black;
             Lbl_EAP_Pwd.Name = "Lbl_EAP_Pwd";
             // Lbl_EAP_Acc
             Lbl_EAP_Acc.BackgroundStyle.Class = "";
             Lbl_EAP_Acc.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_EAP_Acc, "Lbl_EAP_Acc");
+            resources.ApplyResources(Lbl_EAP_Acc, "Lbl_EAP_Acc");
             Lbl_EAP_Acc.ForeColor = System.Drawing.Color.Black;
             Lbl_EAP_Acc.Name = "Lbl_EAP_Acc";
             // Cbo_EAP_Method
-            resources.ApplyResources((object)Cbo_EAP_Method, "Cbo_EAP_Method");
+            resources.ApplyResources(Cbo_EAP_Method, "Cbo_EAP_Method");
             Cbo_EAP_Method.DisplayMember = "Text";
             Cbo_EAP_Method.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_EAP_Method.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1082,24 +1082,24 @@ namespace WiFiTool
             Cbo_EAP_Method.Name = "Cbo_EAP_Method";
             Cbo_EAP_Method.Style = eDotNetBarStyle.Office2007;
             // CboItm_EAP_Disable
-            resources.ApplyResources((object)CboItm_EAP_Disable, "CboItm_EAP_Disable");
+            resources.ApplyResources(CboItm_EAP_Disable, "CboItm_EAP_Disable");
             // CboItm_EAP_TLS
-            resources.ApplyResources((object)CboItm_EAP_TLS, "CboItm_EAP_TLS");
+            resources.ApplyResources(CboItm_EAP_TLS, "CboItm_EAP_TLS");
             // CboItm_EAP_Peap
-            resources.ApplyResources((object)CboItm_EAP_Peap, "CboItm_EAP_Peap");
+            resources.ApplyResources(CboItm_EAP_Peap, "CboItm_EAP_Peap");
             // CboItm_EAP_TTLS_MSCHAPv2
-            resources.ApplyResources((object)CboItm_EAP_TTLS_MSCHAPv2, "CboItm_EAP_TTLS_MSCHAPv2");
+            resources.ApplyResources(CboItm_EAP_TTLS_MSCHAPv2, "CboItm_EAP_TTLS_MSCHAPv2");
             // CboItm_EAP_TTLS
-            resources.ApplyResources((object)CboItm_EAP_TTLS, "CboItm_EAP_TTLS");
+            resources.ApplyResources(CboItm_EAP_TTLS, "CboItm_EAP_TTLS");
             // Lbl_EAP_Method
             Lbl_EAP_Method.BackgroundStyle.Class = "";
             Lbl_EAP_Method.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_EAP_Method, "Lbl_EAP_Method");
+            resources.ApplyResources(Lbl_EAP_Method, "Lbl_EAP_Method");
             Lbl_EAP_Method.ForeColor = System.Drawing.Color.Black;
             Lbl_EAP_Method.Name = "Lbl_EAP_Method";
             // Btn_CaCertificate
             Btn_CaCertificate.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            resources.ApplyResources((object)Btn_CaCertificate, "Btn_CaCertificate");
+            resources.ApplyResources(Btn_CaCertificate, "Btn_CaCertificate");
             Btn_CaCertificate.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             Btn_CaCertificate.Name = "Btn_CaCertificate";
             Btn_CaCertificate.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
@@ -1107,25 +1107,25 @@ namespace WiFiTool
             // Txt_CaCertificate
             Txt_CaCertificate.Border.Class = "TextBoxBorder";
             Txt_CaCertificate.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_CaCertificate, "Txt_CaCertificate");
+            resources.ApplyResources(Txt_CaCertificate, "Txt_CaCertificate");
             Txt_CaCertificate.BackColor = System.Drawing.SystemColors.Info;
             Txt_CaCertificate.Name = "Txt_CaCertificate";
             // Lbl_CaCertificate
             Lbl_CaCertificate.BackgroundStyle.Class = "";
             Lbl_CaCertificate.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_CaCertificate, "Lbl_CaCertificate");
+            resources.ApplyResources(Lbl_CaCertificate, "Lbl_CaCertificate");
             Lbl_CaCertificate.ForeColor = System.Drawing.Color.Black;
             Lbl_CaCertificate.Name = "Lbl_CaCertificate";
             // Btn_KeyFile
             Btn_KeyFile.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            resources.ApplyResources((object)Btn_KeyFile, "Btn_KeyFile");
+            resources.ApplyResources(Btn_KeyFile, "Btn_KeyFile");
             Btn_KeyFile.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             Btn_KeyFile.Name = "Btn_KeyFile";
             Btn_KeyFile.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             Btn_KeyFile.Click += new System.EventHandler(Btn_KeyFile_Click);
             // Btn_ClientCertificate
             Btn_ClientCertificate.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            resources.ApplyResources((object)Btn_ClientCertificate, "Btn_ClientCertificate");
+            resources.ApplyResources(Btn_ClientCertificate, "Btn_ClientCertificate");
             Btn_ClientCertificate.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             Btn_ClientCertificate.Name = "Btn_ClientCertificate";
             Btn_ClientCertificate.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
@@ -1133,45 +1133,45 @@ namespace WiFiTool
             // Txt_ClientCertificate
             Txt_ClientCertificate.Border.Class = "TextBoxBorder";
             Txt_ClientCertificate.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_ClientCertificate, "Txt_ClientCertificate");
+            resources.ApplyResources(Txt_ClientCertificate, "Txt_ClientCertificate");
             Txt_ClientCertificate.BackColor = System.Drawing.SystemColors.Info;
             Txt_ClientCertificate.Name = "Txt_ClientCertificate";
             // Txt_KeyFile
             Txt_KeyFile.Border.Class = "TextBoxBorder";
             Txt_KeyFile.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_KeyFile, "Txt_KeyFile");
+            resources.ApplyResources(Txt_KeyFile, "Txt_KeyFile");
             Txt_KeyFile.BackColor = System.Drawing.SystemColors.Info;
             Txt_KeyFile.Name = "Txt_KeyFile";
             // Lbl_ClientCertificate
             Lbl_ClientCertificate.BackgroundStyle.Class = "";
             Lbl_ClientCertificate.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_ClientCertificate, "Lbl_ClientCertificate");
+            resources.ApplyResources(Lbl_ClientCertificate, "Lbl_ClientCertificate");
             Lbl_ClientCertificate.ForeColor = System.Drawing.Color.Black;
             Lbl_ClientCertificate.Name = "Lbl_ClientCertificate";
             // Lbl_KeyFile
             Lbl_KeyFile.BackgroundStyle.Class = "";
             Lbl_KeyFile.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_KeyFile, "Lbl_KeyFile");
+            resources.ApplyResources(Lbl_KeyFile, "Lbl_KeyFile");
             Lbl_KeyFile.ForeColor = System.Drawing.Color.Black;
             Lbl_KeyFile.Name = "Lbl_KeyFile";
             // Tab_Security
             Tab_Security.AttachedControl = tabControlPanel5;
             Tab_Security.Name = "Tab_Security";
-            resources.ApplyResources((object)Tab_Security, "Tab_Security");
+            resources.ApplyResources(Tab_Security, "Tab_Security");
             // Chk_Advanced
-            resources.ApplyResources((object)Chk_Advanced, "Chk_Advanced");
+            resources.ApplyResources(Chk_Advanced, "Chk_Advanced");
             Chk_Advanced.Name = "Chk_Advanced";
             Chk_Advanced.UseVisualStyleBackColor = true;
             Chk_Advanced.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Grp_Advanced
-            resources.ApplyResources((object)Grp_Advanced, "Grp_Advanced");
+            resources.ApplyResources(Grp_Advanced, "Grp_Advanced");
             Grp_Advanced.Controls.Add(Cbo_CountryCode);
             Grp_Advanced.Controls.Add(Lbl_CountryCode);
             Grp_Advanced.ForeColor = System.Drawing.Color.Maroon;
             Grp_Advanced.Name = "Grp_Advanced";
             Grp_Advanced.TabStop = false;
             // Cbo_CountryCode
-            resources.ApplyResources((object)Cbo_CountryCode, "Cbo_CountryCode");
+            resources.ApplyResources(Cbo_CountryCode, "Cbo_CountryCode");
             Cbo_CountryCode.DisplayMember = "Text";
             Cbo_CountryCode.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_CountryCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1184,24 +1184,24 @@ namespace WiFiTool
             Cbo_CountryCode.Name = "Cbo_CountryCode";
             Cbo_CountryCode.Style = eDotNetBarStyle.Office2007;
             // comboItem7
-            resources.ApplyResources((object)comboItem7, "comboItem7");
+            resources.ApplyResources(comboItem7, "comboItem7");
             // comboItem8
-            resources.ApplyResources((object)comboItem8, "comboItem8");
+            resources.ApplyResources(comboItem8, "comboItem8");
             // comboItem9
-            resources.ApplyResources((object)comboItem9, "comboItem9");
+            resources.ApplyResources(comboItem9, "comboItem9");
             // Lbl_CountryCode
             Lbl_CountryCode.BackgroundStyle.Class = "";
             Lbl_CountryCode.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_CountryCode, "Lbl_CountryCode");
+            resources.ApplyResources(Lbl_CountryCode, "Lbl_CountryCode");
             Lbl_CountryCode.ForeColor = System.Drawing.Color.Black;
             Lbl_CountryCode.Name = "Lbl_CountryCode";
             // Chk_PriAP
-            resources.ApplyResources((object)Chk_PriAP, "Chk_PriAP");
+            resources.ApplyResources(Chk_PriAP, "Chk_PriAP");
             Chk_PriAP.Name = "Chk_PriAP";
             Chk_PriAP.UseVisualStyleBackColor = true;
             Chk_PriAP.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Grp_PriAP
-            resources.ApplyResources((object)Grp_PriAP, "Grp_PriAP");
+            resources.ApplyResources(Grp_PriAP, "Grp_PriAP");
             Grp_PriAP.Controls.Add(Txt_MacAddr1);
             Grp_PriAP.Controls.Add(Num_RoamingThreshold);
             Grp_PriAP.Controls.Add(Txt_MacAddr5);
@@ -1222,11 +1222,11 @@ namespace WiFiTool
             // Txt_MacAddr1
             Txt_MacAddr1.Border.Class = "TextBoxBorder";
             Txt_MacAddr1.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_MacAddr1, "Txt_MacAddr1");
+            resources.ApplyResources(Txt_MacAddr1, "Txt_MacAddr1");
             Txt_MacAddr1.Name = "Txt_MacAddr1";
             Txt_MacAddr1.TextChanged += new System.EventHandler(Txt_MacAddr1_TextChanged);
             // Num_RoamingThreshold
-            resources.ApplyResources((object)Num_RoamingThreshold, "Num_RoamingThreshold");
+            resources.ApplyResources(Num_RoamingThreshold, "Num_RoamingThreshold");
             Num_RoamingThreshold.ForeColor = System.Drawing.Color.Black;
             Num_RoamingThreshold.Maximum = new decimal(new int[] {
             0,
@@ -1242,53 +1242,53 @@ namespace WiFiTool
             // Txt_MacAddr5
             Txt_MacAddr5.Border.Class = "TextBoxBorder";
             Txt_MacAddr5.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_MacAddr5, "Txt_MacAddr5");
+            resources.ApplyResources(Txt_MacAddr5, "Txt_MacAddr5");
             Txt_MacAddr5.Name = "Txt_MacAddr5";
             Txt_MacAddr5.TextChanged += new System.EventHandler(Txt_MacAddr5_TextChanged);
             // Lbl_RoamingThreshold
             Lbl_RoamingThreshold.BackgroundStyle.Class = "";
             Lbl_RoamingThreshold.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_RoamingThreshold, "Lbl_RoamingThreshold");
+            resources.ApplyResources(Lbl_RoamingThreshold, "Lbl_RoamingThreshold");
             Lbl_RoamingThreshold.ForeColor = System.Drawing.Color.Black;
             Lbl_RoamingThreshold.Name = "Lbl_RoamingThreshold";
             // Txt_MacAddr4
             Txt_MacAddr4.Border.Class = "TextBoxBorder";
             Txt_MacAddr4.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_MacAddr4, "Txt_MacAddr4");
+            resources.ApplyResources(Txt_MacAddr4, "Txt_MacAddr4");
             Txt_MacAddr4.Name = "Txt_MacAddr4";
             Txt_MacAddr4.TextChanged += new System.EventHandler(Txt_MacAddr4_TextChanged);
             // Txt_MacAddr3
             Txt_MacAddr3.Border.Class = "TextBoxBorder";
             Txt_MacAddr3.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_MacAddr3, "Txt_MacAddr3");
+            resources.ApplyResources(Txt_MacAddr3, "Txt_MacAddr3");
             Txt_MacAddr3.Name = "Txt_MacAddr3";
             Txt_MacAddr3.TextChanged += new System.EventHandler(Txt_MacAddr3_TextChanged);
             // Txt_MacAddr2
             Txt_MacAddr2.Border.Class = "TextBoxBorder";
             Txt_MacAddr2.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_MacAddr2, "Txt_MacAddr2");
+            resources.ApplyResources(Txt_MacAddr2, "Txt_MacAddr2");
             Txt_MacAddr2.Name = "Txt_MacAddr2";
             Txt_MacAddr2.TextChanged += new System.EventHandler(Txt_MacAddr2_TextChanged);
             // Lbl_MacAddr5
             Lbl_MacAddr5.BackgroundStyle.Class = "";
             Lbl_MacAddr5.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_MacAddr5, "Lbl_MacAddr5");
+            resources.ApplyResources(Lbl_MacAddr5, "Lbl_MacAddr5");
             Lbl_MacAddr5.ForeColor = System.Drawing.Color.Black;
             Lbl_MacAddr5.Name = "Lbl_MacAddr5";
             // Lbl_MacAddr4
             Lbl_MacAddr4.BackgroundStyle.Class = "";
             Lbl_MacAddr4.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_MacAddr4, "Lbl_MacAddr4");
+            resources.ApplyResources(Lbl_MacAddr4, "Lbl_MacAddr4");
             Lbl_MacAddr4.ForeColor = System.Drawing.Color.Black;
             Lbl_MacAddr4.Name = "Lbl_MacAddr4";
             // Lbl_MacAddr3
             Lbl_MacAddr3.BackgroundStyle.Class = "";
             Lbl_MacAddr3.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_MacAddr3, "Lbl_MacAddr3");
+            resources.ApplyResources(Lbl_MacAddr3, "Lbl_MacAddr3");
             Lbl_MacAddr3.ForeColor = System.Drawing.Color.Black;
             Lbl_MacAddr3.Name = "Lbl_MacAddr3";
             // Cbo_PropertyAP
-            resources.ApplyResources((object)Cbo_PropertyAP, "Cbo_PropertyAP");
+            resources.ApplyResources(Cbo_PropertyAP, "Cbo_PropertyAP");
             Cbo_PropertyAP.DisplayMember = "Text";
             Cbo_PropertyAP.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_PropertyAP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1301,33 +1301,33 @@ namespace WiFiTool
             Cbo_PropertyAP.Name = "Cbo_PropertyAP";
             Cbo_PropertyAP.Style = eDotNetBarStyle.Office2007;
             // comboItem147
-            resources.ApplyResources((object)comboItem147, "comboItem147");
+            resources.ApplyResources(comboItem147, "comboItem147");
             // comboItem148
-            resources.ApplyResources((object)comboItem148, "comboItem148");
+            resources.ApplyResources(comboItem148, "comboItem148");
             // comboItem144
-            resources.ApplyResources((object)comboItem144, "comboItem144");
+            resources.ApplyResources(comboItem144, "comboItem144");
             // Lbl_MacAddr2
             Lbl_MacAddr2.BackgroundStyle.Class = "";
             Lbl_MacAddr2.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_MacAddr2, "Lbl_MacAddr2");
+            resources.ApplyResources(Lbl_MacAddr2, "Lbl_MacAddr2");
             Lbl_MacAddr2.ForeColor = System.Drawing.Color.Black;
             Lbl_MacAddr2.Name = "Lbl_MacAddr2";
             // Lbl_MacAddr1
             Lbl_MacAddr1.BackgroundStyle.Class = "";
             Lbl_MacAddr1.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_MacAddr1, "Lbl_MacAddr1");
+            resources.ApplyResources(Lbl_MacAddr1, "Lbl_MacAddr1");
             Lbl_MacAddr1.ForeColor = System.Drawing.Color.Black;
             Lbl_MacAddr1.Name = "Lbl_MacAddr1";
             // Lbl_PropertyAP
             Lbl_PropertyAP.BackgroundStyle.Class = "";
             Lbl_PropertyAP.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_PropertyAP, "Lbl_PropertyAP");
+            resources.ApplyResources(Lbl_PropertyAP, "Lbl_PropertyAP");
             Lbl_PropertyAP.ForeColor = System.Drawing.Color.Black;
             Lbl_PropertyAP.Name = "Lbl_PropertyAP";
             // SideBar_Left
             SideBar_Left.AccessibleRole = System.Windows.Forms.AccessibleRole.ToolBar;
             SideBar_Left.BorderStyle = eBorderType.None;
-            resources.ApplyResources((object)SideBar_Left, "SideBar_Left");
+            resources.ApplyResources(SideBar_Left, "SideBar_Left");
             SideBar_Left.ExpandedPanel = SideBarPnl_Basic;
             SideBar_Left.Name = "SideBar_Left";
             SideBar_Left.Panels.AddRange(new BaseItem[] {
@@ -1343,7 +1343,7 @@ namespace WiFiTool
             Btn_Exit,
             btn_QuickSetting,
             Btn_ResetWiFi});
-            resources.ApplyResources((object)SideBarPnl_Basic, "SideBarPnl_Basic");
+            resources.ApplyResources(SideBarPnl_Basic, "SideBarPnl_Basic");
             SideBarPnl_Basic.WordWrap = true;
             // Btn_SetPrinter
             Btn_SetPrinter.ButtonStyle = eButtonStyle.ImageAndText;
@@ -1352,7 +1352,7 @@ namespace WiFiTool
             Btn_SetPrinter.ImagePaddingVertical = 24;
             Btn_SetPrinter.ImagePosition = eImagePosition.Top;
             Btn_SetPrinter.Name = "Btn_SetPrinter";
-            resources.ApplyResources((object)Btn_SetPrinter, "Btn_SetPrinter");
+            resources.ApplyResources(Btn_SetPrinter, "Btn_SetPrinter");
             Btn_SetPrinter.Click += new System.EventHandler(Btn_SetPrinter_Click);
             // Btn_GetPrinter
             Btn_GetPrinter.ButtonStyle = eButtonStyle.ImageAndText;
@@ -1361,7 +1361,7 @@ namespace WiFiTool
             Btn_GetPrinter.ImagePaddingVertical = 24;
             Btn_GetPrinter.ImagePosition = eImagePosition.Top;
             Btn_GetPrinter.Name = "Btn_GetPrinter";
-            resources.ApplyResources((object)Btn_GetPrinter, "Btn_GetPrinter");
+            resources.ApplyResources(Btn_GetPrinter, "Btn_GetPrinter");
             Btn_GetPrinter.Click += new System.EventHandler(Btn_GetPrinter_Click);
             // Btn_Exit
             Btn_Exit.ButtonStyle = eButtonStyle.ImageAndText;
@@ -1370,14 +1370,14 @@ namespace WiFiTool
             Btn_Exit.ImagePaddingVertical = 24;
             Btn_Exit.ImagePosition = eImagePosition.Top;
             Btn_Exit.Name = "Btn_Exit";
-            resources.ApplyResources((object)Btn_Exit, "Btn_Exit");
+            resources.ApplyResources(Btn_Exit, "Btn_Exit");
             Btn_Exit.Click += new System.EventHandler(Btn_Exit_Click);
             // btn_QuickSetting
             btn_QuickSetting.ButtonStyle = eButtonStyle.ImageAndText;
             btn_QuickSetting.Image = WiFiTool.Properties.Resources.wifi;
             btn_QuickSetting.ImagePosition = eImagePosition.Top;
             btn_QuickSetting.Name = "btn_QuickSetting";
-            resources.ApplyResources((object)btn_QuickSetting, "btn_QuickSetting");
+            resources.ApplyResources(btn_QuickSetting, "btn_QuickSetting");
             btn_QuickSetting.Click += new System.EventHandler(btn_QuickSetting_Click);
             // Btn_ResetWiFi
             Btn_ResetWiFi.ButtonStyle = eButtonStyle.ImageAndText;
@@ -1386,10 +1386,10 @@ namespace WiFiTool
             Btn_ResetWiFi.ImagePaddingVertical = 24;
             Btn_ResetWiFi.ImagePosition = eImagePosition.Top;
             Btn_ResetWiFi.Name = "Btn_ResetWiFi";
-            resources.ApplyResources((object)Btn_ResetWiFi, "Btn_ResetWiFi");
+            resources.ApplyResources(Btn_ResetWiFi, "Btn_ResetWiFi");
             Btn_ResetWiFi.Click += new System.EventHandler(Btn_ResetWiFi_Click);
             // Pnl_Main
-            resources.ApplyResources((object)Pnl_Main, "Pnl_Main");
+            resources.ApplyResources(Pnl_Main, "Pnl_Main");
             Pnl_Main.CanvasColor = System.Drawing.SystemColors.Control;
             Pnl_Main.ColorSchemeStyle = eDotNetBarStyle.VS2005;
             Pnl_Main.Controls.Add(Cbo_Language);
@@ -1405,7 +1405,7 @@ namespace WiFiTool
             Pnl_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
             Pnl_Main.Style.GradientAngle = 90;
             // Cbo_Language
-            resources.ApplyResources((object)Cbo_Language, "Cbo_Language");
+            resources.ApplyResources(Cbo_Language, "Cbo_Language");
             Cbo_Language.DisplayMember = "Text";
             Cbo_Language.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_Language.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1419,18 +1419,18 @@ namespace WiFiTool
             Cbo_Language.Style = eDotNetBarStyle.Office2007;
             Cbo_Language.SelectedIndexChanged += new System.EventHandler(Cbo_Language_SelectedIndexChanged);
             // CboItm_Lng_Eng
-            resources.ApplyResources((object)CboItm_Lng_Eng, "CboItm_Lng_Eng");
+            resources.ApplyResources(CboItm_Lng_Eng, "CboItm_Lng_Eng");
             // CboItm_Lng_Cht
-            resources.ApplyResources((object)CboItm_Lng_Cht, "CboItm_Lng_Cht");
+            resources.ApplyResources(CboItm_Lng_Cht, "CboItm_Lng_Cht");
             // CboItm_Lng_Chs
-            resources.ApplyResources((object)CboItm_Lng_Chs, "CboItm_Lng_Chs");
+            resources.ApplyResources(CboItm_Lng_Chs, "CboItm_Lng_Chs");
             // CboItm_Lng_Rus
-            resources.ApplyResources((object)CboItm_Lng_Rus, "CboItm_Lng_Rus");
+            resources.ApplyResources(CboItm_Lng_Rus, "CboItm_Lng_Rus");
             // RBtn_Others
             RBtn_Others.BackgroundStyle.Class = "";
             RBtn_Others.BackgroundStyle.CornerType = eCornerType.Square;
             RBtn_Others.CheckBoxStyle = eCheckBoxStyle.RadioButton;
-            resources.ApplyResources((object)RBtn_Others, "RBtn_Others");
+            resources.ApplyResources(RBtn_Others, "RBtn_Others");
             RBtn_Others.Name = "RBtn_Others";
             RBtn_Others.Style = eDotNetBarStyle.Office2007;
             RBtn_Others.TextColor = System.Drawing.Color.Maroon;
@@ -1439,13 +1439,13 @@ namespace WiFiTool
             RBtn_MX.BackgroundStyle.Class = "";
             RBtn_MX.BackgroundStyle.CornerType = eCornerType.Square;
             RBtn_MX.CheckBoxStyle = eCheckBoxStyle.RadioButton;
-            resources.ApplyResources((object)RBtn_MX, "RBtn_MX");
+            resources.ApplyResources(RBtn_MX, "RBtn_MX");
             RBtn_MX.Name = "RBtn_MX";
             RBtn_MX.Style = eDotNetBarStyle.Office2007;
             RBtn_MX.TextColor = System.Drawing.Color.Maroon;
             RBtn_MX.CheckedChanged += new System.EventHandler(RBtn_WiFiModule_CheckedChanged);
             // TabCtrl_Main
-            resources.ApplyResources((object)TabCtrl_Main, "TabCtrl_Main");
+            resources.ApplyResources(TabCtrl_Main, "TabCtrl_Main");
             this.TabCtrl_Main.BackColor = System.Drawing.Color.FromArgb(238, 243, 250);
             this.TabCtrl_Main.CanReorderTabs = false;
             this.TabCtrl_Main.Controls.Add(this.tabControlPanel4);
@@ -1461,7 +1461,7 @@ namespace WiFiTool
             this.TabCtrl_Main.Tabs.Add(this.Tab_Other);
             // tabControlPanel4
             this.tabControlPanel4.Controls.Add(this.Pnl_WLAN_Main);
-            resources.ApplyResources((object)tabControlPanel4, "tabControlPanel4");
+            resources.ApplyResources(tabControlPanel4, "tabControlPanel4");
             this.tabControlPanel4.Name = "tabControlPanel4";
             this.tabControlPanel4.Style.BackColor1.Color = System.Drawing.Color.FromArgb(142, 179, 231);
             this.tabControlPanel4.Style.BackColor2.Color = System.Drawing.Color.FromArgb(223, 237, 254);
@@ -1471,7 +1471,7 @@ namespace WiFiTool
             this.tabControlPanel4.Style.GradientAngle = 90;
             this.tabControlPanel4.TabItem = this.Tab_Basic;
             // Pnl_WLAN_Main
-            resources.ApplyResources((object)Pnl_WLAN_Main, "Pnl_WLAN_Main");
+            resources.ApplyResources(Pnl_WLAN_Main, "Pnl_WLAN_Main");
             Pnl_WLAN_Main.CanvasColor = System.Drawing.SystemColors.Control;
             Pnl_WLAN_Main.ColorSchemeStyle = eDotNetBarStyle.VS2005;
             Pnl_WLAN_Main.Controls.Add(Chk_IP);
@@ -1490,17 +1490,17 @@ namespace WiFiTool
             Pnl_WLAN_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
             Pnl_WLAN_Main.Style.GradientAngle = 90;
             // Chk_IP
-            resources.ApplyResources((object)Chk_IP, "Chk_IP");
+            resources.ApplyResources(Chk_IP, "Chk_IP");
             Chk_IP.Name = "Chk_IP";
             Chk_IP.UseVisualStyleBackColor = true;
             Chk_IP.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Chk_Alias
-            resources.ApplyResources((object)Chk_Alias, "Chk_Alias");
+            resources.ApplyResources(Chk_Alias, "Chk_Alias");
             Chk_Alias.Name = "Chk_Alias";
             Chk_Alias.UseVisualStyleBackColor = true;
             Chk_Alias.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Grp_Communication
-            resources.ApplyResources((object)Grp_Communication, "Grp_Communication");
+            resources.ApplyResources(Grp_Communication, "Grp_Communication");
             Grp_Communication.Controls.Add(Num_NetPort);
             Grp_Communication.Controls.Add(Cbo_BaudRate);
             Grp_Communication.Controls.Add(IpAddr);
@@ -1518,7 +1518,7 @@ namespace WiFiTool
             Grp_Communication.Name = "Grp_Communication";
             Grp_Communication.TabStop = false;
             // Num_NetPort
-            resources.ApplyResources((object)Num_NetPort, "Num_NetPort");
+            resources.ApplyResources(Num_NetPort, "Num_NetPort");
             Num_NetPort.Maximum = new decimal(new int[] {
             65535,
             0,
@@ -1537,7 +1537,7 @@ namespace WiFiTool
             0,
             0});
             // Cbo_BaudRate
-            resources.ApplyResources((object)Cbo_BaudRate, "Cbo_BaudRate");
+            resources.ApplyResources(Cbo_BaudRate, "Cbo_BaudRate");
             Cbo_BaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_BaudRate.FormattingEnabled = true;
             Cbo_BaudRate.Items.AddRange(new object[] {
@@ -1553,7 +1553,7 @@ namespace WiFiTool
             Cbo_BaudRate.Name = "Cbo_BaudRate";
             Cbo_BaudRate.Tag = "RBtn_COM";
             // IpAddr
-            resources.ApplyResources((object)IpAddr, "IpAddr");
+            resources.ApplyResources(IpAddr, "IpAddr");
             IpAddr.AutoOverwrite = true;
             this.IpAddr.BackgroundStyle.Class = "DateTimeInputBackground";
             this.IpAddr.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -1565,29 +1565,29 @@ namespace WiFiTool
             this.IpAddr.Tag = "RBtn_NET";
             this.IpAddr.Value = "192.168.102.1";
             // Btn_Connect_Refresh
-            resources.ApplyResources((object)Btn_Connect_Refresh, "Btn_Connect_Refresh");
+            resources.ApplyResources(Btn_Connect_Refresh, "Btn_Connect_Refresh");
             Btn_Connect_Refresh.ForeColor = System.Drawing.SystemColors.WindowText;
             Btn_Connect_Refresh.Name = "Btn_Connect_Refresh";
             Btn_Connect_Refresh.UseVisualStyleBackColor = true;
             Btn_Connect_Refresh.Click += new System.EventHandler(Btn_Connect_Refresh_Click);
             // Cbo_USB
-            resources.ApplyResources((object)Cbo_USB, "Cbo_USB");
+            resources.ApplyResources(Cbo_USB, "Cbo_USB");
             Cbo_USB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_USB.FormattingEnabled = true;
             Cbo_USB.Name = "Cbo_USB";
             Cbo_USB.Tag = "RBtn_USB";
             // Lbl_NetPort
-            resources.ApplyResources((object)Lbl_NetPort, "Lbl_NetPort");
+            resources.ApplyResources(Lbl_NetPort, "Lbl_NetPort");
             Lbl_NetPort.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_NetPort.Name = "Lbl_NetPort";
             Lbl_NetPort.Tag = "RBtn_NET";
             // Lbl_Baud
-            resources.ApplyResources((object)Lbl_Baud, "Lbl_Baud");
+            resources.ApplyResources(Lbl_Baud, "Lbl_Baud");
             Lbl_Baud.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_Baud.Name = "Lbl_Baud";
             Lbl_Baud.Tag = "RBtn_COM";
             // Cbo_LPT
-            resources.ApplyResources((object)Cbo_LPT, "Cbo_LPT");
+            resources.ApplyResources(Cbo_LPT, "Cbo_LPT");
             Cbo_LPT.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_LPT.FormattingEnabled = true;
             Cbo_LPT.Items.AddRange(new object[] {
@@ -1596,13 +1596,13 @@ namespace WiFiTool
             Cbo_LPT.Name = "Cbo_LPT";
             Cbo_LPT.Tag = "RBtn_LPT";
             // RBtn_NET
-            resources.ApplyResources((object)RBtn_NET, "RBtn_NET");
+            resources.ApplyResources(RBtn_NET, "RBtn_NET");
             RBtn_NET.ForeColor = System.Drawing.SystemColors.WindowText;
             RBtn_NET.Name = "RBtn_NET";
             RBtn_NET.UseVisualStyleBackColor = true;
             RBtn_NET.CheckedChanged += new System.EventHandler(Communication_CheckedChanged);
             // Cbo_COM
-            resources.ApplyResources((object)Cbo_COM, "Cbo_COM");
+            resources.ApplyResources(Cbo_COM, "Cbo_COM");
             Cbo_COM.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Cbo_COM.FormattingEnabled = true;
             Cbo_COM.Items.AddRange(new object[] {
@@ -1613,25 +1613,25 @@ namespace WiFiTool
             Cbo_COM.Name = "Cbo_COM";
             Cbo_COM.Tag = "RBtn_COM";
             // RBtn_LPT
-            resources.ApplyResources((object)RBtn_LPT, "RBtn_LPT");
+            resources.ApplyResources(RBtn_LPT, "RBtn_LPT");
             RBtn_LPT.ForeColor = System.Drawing.SystemColors.WindowText;
             RBtn_LPT.Name = "RBtn_LPT";
             RBtn_LPT.UseVisualStyleBackColor = true;
             RBtn_LPT.CheckedChanged += new System.EventHandler(Communication_CheckedChanged);
             // RBtn_COM
-            resources.ApplyResources((object)RBtn_COM, "RBtn_COM");
+            resources.ApplyResources(RBtn_COM, "RBtn_COM");
             RBtn_COM.ForeColor = System.Drawing.SystemColors.WindowText;
             RBtn_COM.Name = "RBtn_COM";
             RBtn_COM.UseVisualStyleBackColor = true;
             RBtn_COM.CheckedChanged += new System.EventHandler(Communication_CheckedChanged);
             // RBtn_USB
-            resources.ApplyResources((object)RBtn_USB, "RBtn_USB");
+            resources.ApplyResources(RBtn_USB, "RBtn_USB");
             RBtn_USB.ForeColor = System.Drawing.SystemColors.WindowText;
             RBtn_USB.Name = "RBtn_USB";
             RBtn_USB.UseVisualStyleBackColor = true;
             RBtn_USB.CheckedChanged += new System.EventHandler(Communication_CheckedChanged);
             // Grp_IP
-            resources.ApplyResources((object)Grp_IP, "Grp_IP");
+            resources.ApplyResources(Grp_IP, "Grp_IP");
             Grp_IP.Controls.Add(Lbl_PrinterNetPort);
             Grp_IP.Controls.Add(Pnl_StaticIP);
             Grp_IP.Controls.Add(RBtn_DHCP);
@@ -1643,7 +1643,7 @@ namespace WiFiTool
             // Lbl_PrinterNetPort
             Lbl_PrinterNetPort.BackgroundStyle.Class = "";
             Lbl_PrinterNetPort.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_PrinterNetPort, "Lbl_PrinterNetPort");
+            resources.ApplyResources(Lbl_PrinterNetPort, "Lbl_PrinterNetPort");
             Lbl_PrinterNetPort.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_PrinterNetPort.Name = "Lbl_PrinterNetPort";
             // Pnl_StaticIP
@@ -1653,24 +1653,24 @@ namespace WiFiTool
             Pnl_StaticIP.Controls.Add(ip_Gateway);
             Pnl_StaticIP.Controls.Add(ip_SubMask);
             Pnl_StaticIP.Controls.Add(ip_IP);
-            resources.ApplyResources((object)Pnl_StaticIP, "Pnl_StaticIP");
+            resources.ApplyResources(Pnl_StaticIP, "Pnl_StaticIP");
             Pnl_StaticIP.Name = "Pnl_StaticIP";
             // Lbl_Gateway
             Lbl_Gateway.BackgroundStyle.Class = "";
             Lbl_Gateway.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_Gateway, "Lbl_Gateway");
+            resources.ApplyResources(Lbl_Gateway, "Lbl_Gateway");
             Lbl_Gateway.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_Gateway.Name = "Lbl_Gateway";
             // Lbl_SubMask
             Lbl_SubMask.BackgroundStyle.Class = "";
             Lbl_SubMask.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_SubMask, "Lbl_SubMask");
+            resources.ApplyResources(Lbl_SubMask, "Lbl_SubMask");
             Lbl_SubMask.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_SubMask.Name = "Lbl_SubMask";
             // Lbl_IP
             Lbl_IP.BackgroundStyle.Class = "";
             Lbl_IP.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_IP, "Lbl_IP");
+            resources.ApplyResources(Lbl_IP, "Lbl_IP");
             Lbl_IP.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_IP.Name = "Lbl_IP";
             // ip_Gateway
@@ -1679,7 +1679,7 @@ namespace WiFiTool
             this.ip_Gateway.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.ip_Gateway.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.ip_Gateway.ButtonFreeText.Visible = true;
-            resources.ApplyResources((object)ip_Gateway, "ip_Gateway");
+            resources.ApplyResources(ip_Gateway, "ip_Gateway");
             ip_Gateway.ForeColor = System.Drawing.SystemColors.WindowText;
             ip_Gateway.Name = "ip_Gateway";
             ip_Gateway.Style = eDotNetBarStyle.Office2007;
@@ -1690,7 +1690,7 @@ namespace WiFiTool
             this.ip_SubMask.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.ip_SubMask.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.ip_SubMask.ButtonFreeText.Visible = true;
-            resources.ApplyResources((object)ip_SubMask, "ip_SubMask");
+            resources.ApplyResources(ip_SubMask, "ip_SubMask");
             ip_SubMask.ForeColor = System.Drawing.SystemColors.WindowText;
             ip_SubMask.Name = "ip_SubMask";
             ip_SubMask.Style = eDotNetBarStyle.Office2007;
@@ -1701,20 +1701,20 @@ namespace WiFiTool
             this.ip_IP.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.ip_IP.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.ip_IP.ButtonFreeText.Visible = true;
-            resources.ApplyResources((object)ip_IP, "ip_IP");
+            resources.ApplyResources(ip_IP, "ip_IP");
             ip_IP.ForeColor = System.Drawing.SystemColors.WindowText;
             ip_IP.Name = "ip_IP";
             ip_IP.Style = eDotNetBarStyle.Office2007;
             ip_IP.Value = "192.168.102.1";
             // RBtn_DHCP
-            resources.ApplyResources((object)RBtn_DHCP, "RBtn_DHCP");
+            resources.ApplyResources(RBtn_DHCP, "RBtn_DHCP");
             RBtn_DHCP.Checked = true;
             RBtn_DHCP.ForeColor = System.Drawing.SystemColors.WindowText;
             RBtn_DHCP.Name = "RBtn_DHCP";
             RBtn_DHCP.TabStop = true;
             RBtn_DHCP.UseVisualStyleBackColor = true;
             // Num_PrinterNetPort
-            resources.ApplyResources((object)Num_PrinterNetPort, "Num_PrinterNetPort");
+            resources.ApplyResources(Num_PrinterNetPort, "Num_PrinterNetPort");
             Num_PrinterNetPort.Maximum = new decimal(new int[] {
             65535,
             0,
@@ -1732,18 +1732,18 @@ namespace WiFiTool
             0,
             0});
             // RBtn_StaticIP
-            resources.ApplyResources((object)RBtn_StaticIP, "RBtn_StaticIP");
+            resources.ApplyResources(RBtn_StaticIP, "RBtn_StaticIP");
             RBtn_StaticIP.ForeColor = System.Drawing.SystemColors.WindowText;
             RBtn_StaticIP.Name = "RBtn_StaticIP";
             RBtn_StaticIP.UseVisualStyleBackColor = true;
             RBtn_StaticIP.CheckedChanged += new System.EventHandler(RBtn_StaticIP_CheckedChanged);
             // Chk_WLAN_Detail
-            resources.ApplyResources((object)Chk_WLAN_Detail, "Chk_WLAN_Detail");
+            resources.ApplyResources(Chk_WLAN_Detail, "Chk_WLAN_Detail");
             Chk_WLAN_Detail.Name = "Chk_WLAN_Detail";
             Chk_WLAN_Detail.UseVisualStyleBackColor = true;
             Chk_WLAN_Detail.CheckedChanged += new System.EventHandler(Chk_Component_CheckedChanged);
             // Grp_Alias
-            resources.ApplyResources((object)Grp_Alias, "Grp_Alias");
+            resources.ApplyResources(Grp_Alias, "Grp_Alias");
             Grp_Alias.Controls.Add(Txt_Alias);
             Grp_Alias.Controls.Add(Lbl_Alias);
             Grp_Alias.ForeColor = System.Drawing.Color.Maroon;
@@ -1752,16 +1752,16 @@ namespace WiFiTool
             // Txt_Alias
             Txt_Alias.Border.Class = "TextBoxBorder";
             Txt_Alias.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_Alias, "Txt_Alias");
+            resources.ApplyResources(Txt_Alias, "Txt_Alias");
             Txt_Alias.Name = "Txt_Alias";
             // Lbl_Alias
             Lbl_Alias.BackgroundStyle.Class = "";
             Lbl_Alias.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_Alias, "Lbl_Alias");
+            resources.ApplyResources(Lbl_Alias, "Lbl_Alias");
             Lbl_Alias.ForeColor = System.Drawing.SystemColors.WindowText;
             Lbl_Alias.Name = "Lbl_Alias";
             // Grp_WLAN_Detail
-            resources.ApplyResources((object)Grp_WLAN_Detail, "Grp_WLAN_Detail");
+            resources.ApplyResources(Grp_WLAN_Detail, "Grp_WLAN_Detail");
             Grp_WLAN_Detail.Controls.Add(Cbo_Type);
             Grp_WLAN_Detail.Controls.Add(Lbl_Type);
             Grp_WLAN_Detail.Controls.Add(Cbo_Active);
@@ -1772,7 +1772,7 @@ namespace WiFiTool
             Grp_WLAN_Detail.Name = "Grp_WLAN_Detail";
             Grp_WLAN_Detail.TabStop = false;
             // Cbo_Type
-            resources.ApplyResources((object)Cbo_Type, "Cbo_Type");
+            resources.ApplyResources(Cbo_Type, "Cbo_Type");
             Cbo_Type.DisplayMember = "Text";
             Cbo_Type.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1786,19 +1786,19 @@ namespace WiFiTool
             Cbo_Type.Style = eDotNetBarStyle.Office2007;
             Cbo_Type.SelectedIndexChanged += new System.EventHandler(Cbo_Type_SelectedIndexChanged);
             // CboItm_Type_Station
-            resources.ApplyResources((object)CboItm_Type_Station, "CboItm_Type_Station");
+            resources.ApplyResources(CboItm_Type_Station, "CboItm_Type_Station");
             // CboItm_Type_AdHoc
-            resources.ApplyResources((object)CboItm_Type_AdHoc, "CboItm_Type_AdHoc");
+            resources.ApplyResources(CboItm_Type_AdHoc, "CboItm_Type_AdHoc");
             // CboItm_Type_AP
-            resources.ApplyResources((object)CboItm_Type_AP, "CboItm_Type_AP");
+            resources.ApplyResources(CboItm_Type_AP, "CboItm_Type_AP");
             // Lbl_Type
             Lbl_Type.BackgroundStyle.Class = "";
             Lbl_Type.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_Type, "Lbl_Type");
+            resources.ApplyResources(Lbl_Type, "Lbl_Type");
             Lbl_Type.ForeColor = System.Drawing.Color.Black;
             Lbl_Type.Name = "Lbl_Type";
             // Cbo_Active
-            resources.ApplyResources((object)Cbo_Active, "Cbo_Active");
+            resources.ApplyResources(Cbo_Active, "Cbo_Active");
             Cbo_Active.DisplayMember = "Text";
             Cbo_Active.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             Cbo_Active.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1810,33 +1810,33 @@ namespace WiFiTool
             Cbo_Active.Name = "Cbo_Active";
             Cbo_Active.Style = eDotNetBarStyle.Office2007;
             // comboItem11
-            resources.ApplyResources((object)comboItem11, "comboItem11");
+            resources.ApplyResources(comboItem11, "comboItem11");
             // comboItem10
-            resources.ApplyResources((object)comboItem10, "comboItem10");
+            resources.ApplyResources(comboItem10, "comboItem10");
             // Lbl_Active
             Lbl_Active.BackgroundStyle.Class = "";
             Lbl_Active.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_Active, "Lbl_Active");
+            resources.ApplyResources(Lbl_Active, "Lbl_Active");
             Lbl_Active.ForeColor = System.Drawing.Color.Black;
             Lbl_Active.Name = "Lbl_Active";
             // Txt_SSID
             Txt_SSID.Border.Class = "TextBoxBorder";
             Txt_SSID.Border.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Txt_SSID, "Txt_SSID");
+            resources.ApplyResources(Txt_SSID, "Txt_SSID");
             Txt_SSID.Name = "Txt_SSID";
             // Lbl_SSID
             Lbl_SSID.BackgroundStyle.Class = "";
             Lbl_SSID.BackgroundStyle.CornerType = eCornerType.Square;
-            resources.ApplyResources((object)Lbl_SSID, "Lbl_SSID");
+            resources.ApplyResources(Lbl_SSID, "Lbl_SSID");
             Lbl_SSID.ForeColor = System.Drawing.Color.Black;
             Lbl_SSID.Name = "Lbl_SSID";
             // Tab_Basic
             Tab_Basic.AttachedControl = tabControlPanel4;
             Tab_Basic.Name = "Tab_Basic";
-            resources.ApplyResources((object)Tab_Basic, "Tab_Basic");
+            resources.ApplyResources(Tab_Basic, "Tab_Basic");
             // tabControlPanel1
             tabControlPanel1.Controls.Add(Pnl_IP);
-            resources.ApplyResources((object)tabControlPanel1, "tabControlPanel1");
+            resources.ApplyResources(tabControlPanel1, "tabControlPanel1");
             tabControlPanel1.Name = "tabControlPanel1";
             tabControlPanel1.Style.BackColor1.Color = System.Drawing.Color.FromArgb(142, 179, 231);
             tabControlPanel1.Style.BackColor2.Color = System.Drawing.Color.FromArgb(223, 237, 254);
@@ -1846,7 +1846,7 @@ namespace WiFiTool
             tabControlPanel1.Style.GradientAngle = 90;
             tabControlPanel1.TabItem = Tab_Other;
             // Pnl_IP
-            resources.ApplyResources((object)Pnl_IP, "Pnl_IP");
+            resources.ApplyResources(Pnl_IP, "Pnl_IP");
             Pnl_IP.CanvasColor = System.Drawing.SystemColors.Control;
             Pnl_IP.ColorSchemeStyle = eDotNetBarStyle.VS2005;
             Pnl_IP.Controls.Add(Chk_Advanced);
@@ -1864,14 +1864,14 @@ namespace WiFiTool
             // Tab_Other
             Tab_Other.AttachedControl = tabControlPanel1;
             Tab_Other.Name = "Tab_Other";
-            resources.ApplyResources((object)Tab_Other, "Tab_Other");
+            resources.ApplyResources(Tab_Other, "Tab_Other");
             // LossData
-            resources.ApplyResources((object)LossData, "LossData");
+            resources.ApplyResources(LossData, "LossData");
             LossData.Name = "LossData";
             // errorProvider1
             errorProvider1.ContainerControl = this;
             // FrmWiFi
-            resources.ApplyResources((object)this, "$this");
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(Pnl_Main);
             this.Controls.Add(SideBar_Left);
             this.Controls.Add(bar1);
