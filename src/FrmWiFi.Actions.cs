@@ -306,7 +306,7 @@ namespace WiFiTool
             }
             else if (RBtn_NET.Checked)
             {
-                Printer.Open(IpAddr.Value, int.Parse(Num_NetPort.Value.ToString()));
+                Printer.Open(IpAddr.Value, (int)Num_NetPort.Value);
             }
         }
         private void DisconnectPrinter()
@@ -446,10 +446,10 @@ namespace WiFiTool
 
                 // The Chk_Encryption to Chk_EAP sync above runs before this check, so it happens
                 // even for boxes that do not own a group.
-                if (!m_GrpHash.ContainsKey(((CheckBox)sender))) return;
+                if (!m_GrpHash.ContainsKey(sender)) return;
 
                 bool bEnable = ((CheckBox)sender).Checked;
-                GroupBox grp = (GroupBox)m_GrpHash[((CheckBox)sender)];
+                GroupBox grp = (GroupBox)m_GrpHash[sender];
                 for (int i = 0; i < grp.Controls.Count; i++)
                 {
                     // In MX mode only controls named in m_WiFiHash_GainSpan follow the checkbox.
@@ -558,7 +558,7 @@ namespace WiFiTool
             {
                 Printer.GlobalPortType = "NET";
                 Printer.GlobalNetIP = IpAddr.Value;
-                Printer.GlobalNetPort = int.Parse(Num_NetPort.Value.ToString());
+                Printer.GlobalNetPort = (int)Num_NetPort.Value;
             }
         }
         private void Btn_Dump_Click(object sender, EventArgs e)
@@ -726,7 +726,7 @@ namespace WiFiTool
                 {
                     // Only controls whose Tag names the checked radio button stay enabled. The
                     // refresh button is excluded, so it is always left as it is.
-                    ctrl.Enabled = ((string)ctrl.Tag) == rb.Name ? true : false;
+                    ctrl.Enabled = (string)ctrl.Tag == rb.Name;
                 }
             }
             SetGlobalConnectInfo();

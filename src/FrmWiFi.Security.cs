@@ -210,7 +210,7 @@ namespace WiFiTool
 
         private void Set_AXM_Item()
         {
-            bool isAdHocMode = (Cbo_Type.SelectedIndex == 1 ? true : false);
+            bool isAdHocMode = Cbo_Type.SelectedIndex == 1;
 
             for (int i = 0; i < Grp_Encryption.Controls.Count; i++)
             {
@@ -223,7 +223,7 @@ namespace WiFiTool
                 }
                 else if (Cbo_Encryption.SelectedIndex == 1 || Cbo_Encryption.SelectedIndex == 2)
                 {
-                    bool isWep = (Cbo_Encryption.SelectedIndex == 1 ? true : false);
+                    bool isWep = Cbo_Encryption.SelectedIndex == 1;
 
                     if (!isAdHocMode && isWep)
                     {
@@ -252,7 +252,7 @@ namespace WiFiTool
             bool isModuleUseLargerWepKey = true;
             try
             {
-                isModuleUseLargerWepKey = (Convert.ToInt32(GetModule) > 51 ? true : false);
+                isModuleUseLargerWepKey = Convert.ToInt32(GetModule) > 51;
                 Txt_WPA_PSK.MaxLength = isModuleUseLargerWepKey ? 64 : 63;
             }
             catch

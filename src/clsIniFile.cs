@@ -46,7 +46,7 @@ namespace WiFiTool
         public string ReadString(string Section, string Key, string strDefaultValue)
         {
             StringBuilder strBuilder = new StringBuilder(1024);
-            int nsize = (int)GetPrivateProfileString(Section, Key, "", strBuilder, 1024, m_strFileName);
+            GetPrivateProfileString(Section, Key, "", strBuilder, 1024, m_strFileName);
             string strValue = strBuilder.ToString();
             if (strValue == "")
                 return strDefaultValue;

@@ -177,11 +177,7 @@ namespace EzioDll
         /// <returns>true:正確;false:錯誤</returns>
         public bool Send(Byte[] Command, int nLen)
         {
-            int nRetSize = EZioApi.sendbuf(Command, nLen);
-            if (nRetSize > 0)
-                return true;
-            else
-                return false;
+            return EZioApi.sendbuf(Command, nLen) > 0;
         }
 
         /// <summary>
@@ -206,8 +202,7 @@ namespace EzioDll
             byte[] ver = new byte[100];
             Array.Clear(ver, 0, ver.Length);
             EZioApi.GetDllVersion(ver);
-            string version = Encoding.ASCII.GetString(ver);
-            return version;
+            return Encoding.ASCII.GetString(ver);
         }
 
         /// <summary>
@@ -324,7 +319,7 @@ namespace EzioDll
                     return;
                 }
 
-                m_TotalLength = (int)mFileStream.Length;
+                m_TotalLength = mFileStream.Length;
                 byte[] bytBuffer = new byte[m_nDivideSize];
                 m_TransferSize = 0;
 
