@@ -35,7 +35,7 @@ namespace WiFiTool
 
         }
 
-        public string AES_Descrypt(string Ori)
+        public string AES_Decrypt(string Ori)
         {
             try
             {

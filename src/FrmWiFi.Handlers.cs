@@ -203,7 +203,7 @@ namespace WiFiTool
             Lbl_WPA_PSK.Enabled = bWPA;
             Txt_WPA_PSK.Enabled = bWPA;
             Lbl_WPA_PSK_Enc.Enabled = bWPA;
-            Cbo_WPA_PSK.Enabled = bWPA && !GetModule.StartsWith("KS");
+            Cbo_WPA_PSK.Enabled = bWPA && !m_WiFiModule.StartsWith("KS");
             Lbl_WPA_PSK_Enc.Visible = Chk_Encryption.Checked && !RBtn_MX.Checked;
             Cbo_WPA_PSK.Visible = Chk_Encryption.Checked && !RBtn_MX.Checked;
         }
@@ -212,9 +212,9 @@ namespace WiFiTool
         {
             if (Chk_Encryption.Checked)
             {
-                if (GetModule.StartsWith("KS"))
+                if (m_WiFiModule.StartsWith("KS"))
                     Set_Kcode_Item();
-                else if (GetModule.StartsWith(AXM_Module) || GetModule.StartsWith("esp32") || GetModule.StartsWith("Qbit"))
+                else if (m_WiFiModule.StartsWith(AXM_Module) || m_WiFiModule.StartsWith("esp32") || m_WiFiModule.StartsWith("Qbit"))
                     Set_AXM_Item();
             }
             SetValidWPA();

@@ -279,7 +279,7 @@ namespace WiFiTool
                 int.TryParse(buffer, out intSY);
 
                 //ESP,AXM
-                if (GetModule.ToUpper().StartsWith("ESP") || (GetModule.ToUpper().StartsWith(AXM_Module)))
+                if (m_WiFiModule.ToUpper().StartsWith("ESP") || (m_WiFiModule.ToUpper().StartsWith(AXM_Module)))
                 {
                     // On ESP and AXM modules a reported 4 is shown as the mixed item rather than
                     // plain WPA2. Set_Encryption maps the mixed item back to 4, so a read followed
@@ -507,8 +507,8 @@ namespace WiFiTool
                 // The header carries the file length from FileInfo, then a comma. For a 1234-byte
                 // file it is "AT+WCLIENTFILE=1234,". The raw file contents follow through SendFile
                 // and then a CR LF, so the length must describe the file exactly as it is sent.
-                string diagval = "AT+WCLIENTFILE=" + Fi.Length.ToString() + ",";
-                byte[] bytes = System.Text.Encoding.Default.GetBytes(diagval);
+                string header = "AT+WCLIENTFILE=" + Fi.Length.ToString() + ",";
+                byte[] bytes = System.Text.Encoding.Default.GetBytes(header);
 
                 if (Printer.Open() == false) { m_bReadError = true; }
                 else
@@ -535,8 +535,8 @@ namespace WiFiTool
                 FileInfo Fi = new FileInfo(Txt_KeyFile.Text);
                 // The header has the same layout as the client certificate, using "AT+WKEYFILE="
                 // followed by the length and a comma.
-                string diagval = "AT+WKEYFILE=" + Fi.Length.ToString() + ",";
-                byte[] bytes = System.Text.Encoding.Default.GetBytes(diagval);
+                string header = "AT+WKEYFILE=" + Fi.Length.ToString() + ",";
+                byte[] bytes = System.Text.Encoding.Default.GetBytes(header);
 
                 if (Printer.Open() == false) { m_bReadError = true; }
                 else
@@ -575,8 +575,8 @@ namespace WiFiTool
                 Txt_CaCertificate.BackColor = SystemColors.Info;
                 FileInfo Fi = new FileInfo(Txt_CaCertificate.Text);
                 // The header has the same layout again, using "AT+WCAFILE=".
-                string diagval = "AT+WCAFILE=" + Fi.Length.ToString() + ",";
-                byte[] bytes = System.Text.Encoding.Default.GetBytes(diagval);
+                string header = "AT+WCAFILE=" + Fi.Length.ToString() + ",";
+                byte[] bytes = System.Text.Encoding.Default.GetBytes(header);
 
                 if (Printer.Open() == false) { m_bReadError = true; }
                 else

@@ -62,7 +62,7 @@ namespace WiFiTool
 
         private void CheckSecurity()
         {
-            if (GetModule.StartsWith("KS"))
+            if (m_WiFiModule.StartsWith("KS"))
             {
                 if (Cbo_Type.SelectedItem == CboItm_Type_Station)
                 {
@@ -98,7 +98,7 @@ namespace WiFiTool
                 Cbo_EAP_Method.Items.Add(CboItm_EAP_TTLS_MSCHAPv2);
                 Cbo_EAP_Method.Items.Add(CboItm_EAP_TTLS);
             }
-            else if (GetModule.StartsWith(AXM_Module))
+            else if (m_WiFiModule.StartsWith(AXM_Module))
             {
                 if (Cbo_Type.SelectedItem == CboItm_Type_Station)
                 {
@@ -124,7 +124,7 @@ namespace WiFiTool
                 Cbo_EAP_Method.Items.Add(CboItm_EAP_Disable);
                 Cbo_EAP_Method.Enabled = false;
             }
-            else if (GetModule.StartsWith("esp32"))
+            else if (m_WiFiModule.StartsWith("esp32"))
             {
                 if (Cbo_Type.SelectedItem == CboItm_Type_Station)
                 {
@@ -152,7 +152,7 @@ namespace WiFiTool
                 Cbo_EAP_Method.Items.Add(CboItm_EAP_Peap);
                 Cbo_EAP_Method.Items.Add(CboItm_EAP_TTLS);
             }
-            else if (GetModule.StartsWith("Qbit"))
+            else if (m_WiFiModule.StartsWith("Qbit"))
             {
                 if (Cbo_Type.SelectedItem == CboItm_Type_Station)
                 {
@@ -176,7 +176,7 @@ namespace WiFiTool
                 Cbo_EAP_Method.Items.Add(CboItm_EAP_Disable);
                 Cbo_EAP_Method.Enabled = false;
             }
-            else if (GetModule.StartsWith("GS"))
+            else if (m_WiFiModule.StartsWith("GS"))
             {
                 if (Cbo_Type.SelectedItem == CboItm_Type_Station)
                 {
@@ -249,11 +249,11 @@ namespace WiFiTool
 
         private void Set_Kcode_Item()
         {
-            bool isModuleUseLargerWepKey = true;
+            bool isModuleUseLargerWpaKey = true;
             try
             {
-                isModuleUseLargerWepKey = Convert.ToInt32(GetModule) > 51;
-                Txt_WPA_PSK.MaxLength = isModuleUseLargerWepKey ? 64 : 63;
+                isModuleUseLargerWpaKey = Convert.ToInt32(m_WiFiModule) > 51;
+                Txt_WPA_PSK.MaxLength = isModuleUseLargerWpaKey ? 64 : 63;
             }
             catch
             {
@@ -293,7 +293,7 @@ namespace WiFiTool
 
                     Cbo_WPA_PSK.Enabled = false;
 
-                    if (isModuleUseLargerWepKey)
+                    if (isModuleUseLargerWpaKey)
                     {
                         Cbo_WPA_PSK.SelectedIndex = Cbo_WPA_PSK.Items.IndexOf(CboItm_PSK_Auto);
                     }

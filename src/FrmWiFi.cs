@@ -37,7 +37,7 @@ namespace WiFiTool
         const string WPA_Auto = "WPA-PSK Auto";
         const string WPA = "WPA-PSK";
 
-        string GetModule = string.Empty;
+        string m_WiFiModule = string.Empty;
         private string m_AdvanceFuncPwd = "";
 
         private System.ComponentModel.IContainer components = null;
@@ -274,8 +274,8 @@ namespace WiFiTool
 
             // Looking up an index that is not a key in LangHash returns null, and the current UI
             // culture is then left unchanged.
-            CultureInfo m_Culture = (CultureInfo)LangHash[(LangID)Properties.Settings.Default.LanguageIndex];
-            if (m_Culture != null) Thread.CurrentThread.CurrentUICulture = m_Culture;
+            CultureInfo culture = (CultureInfo)LangHash[(LangID)Properties.Settings.Default.LanguageIndex];
+            if (culture != null) Thread.CurrentThread.CurrentUICulture = culture;
 
             // The UI culture must be set before InitializeComponent so the localized resources are
             // applied when the controls are created.
@@ -300,13 +300,13 @@ namespace WiFiTool
             // then picked from the command line or the current UI culture.
             if (iLanguageIndex == -1)
             {
-                int langIndx = 0;
+                int langIndx = (int)LangID.Default;
 
                 foreach (DictionaryEntry de in LangHash)
                 {
                     // This compares culture names such as "zh-TW" against the result of
-                    // checkGolabellang; when nothing matches, index 0 (LangID.Default) is used.
-                    if (de.Value.ToString() == checkGolabellang())
+                    // checkGlobalLang; when nothing matches, index 0 (LangID.Default) is used.
+                    if (de.Value.ToString() == checkGlobalLang())
                     {
                         langIndx = (int)de.Key;
                         break;
@@ -314,7 +314,7 @@ namespace WiFiTool
 
                     // Resetting to 0 on every miss means only an exact match followed by break
                     // keeps a non-default index.
-                    langIndx = 0;
+                    langIndx = (int)LangID.Default;
                 }
 
                 Cbo_Language.SelectedIndex = langIndx;
@@ -341,7 +341,7 @@ namespace WiFiTool
 
         }
 
-        string checkGolabellang()
+        string checkGlobalLang()
         {
             string sLang = "";
 
@@ -600,7 +600,7 @@ namespace WiFiTool
         private bool Check_WiFi_Module()
         {
             SetGlobalConnectInfo();
-            // If the printer cannot be opened, false is returned and GetModule keeps its previous
+            // If the printer cannot be opened, false is returned and m_WiFiModule keeps its previous
             // value.
             if (!Printer.Open()) return false; //連不上印表機
 
@@ -623,10 +623,10 @@ namespace WiFiTool
                 if (sRespArray[i].StartsWith(strModel))
                 {
                     //Card Status: TE3-1000I KS511V03
-                    GetModule = sRespArray[i].Substring(strModel.Length).Trim();
+                    m_WiFiModule = sRespArray[i].Substring(strModel.Length).Trim();
 
                     #region "GetModel"
-                    if (GetModule.StartsWith("KS"))
+                    if (m_WiFiModule.StartsWith("KS"))
                     {
                         bChecked = true;
                         RBtn_Others.Checked = true;
@@ -638,7 +638,7 @@ namespace WiFiTool
                         // limits typing and not text set in code.
                         if (Txt_SSID.Text.Length > 15) Txt_SSID.Text = Txt_SSID.Text.Substring(0, 15);//BM 給定
                     }
-                    else if (GetModule.StartsWith("GS"))
+                    else if (m_WiFiModule.StartsWith("GS"))
                     {
                         bChecked = true;
                         RBtn_MX.Checked = true;
@@ -647,7 +647,7 @@ namespace WiFiTool
                         Txt_SSID.MaxLength = 15;
                         if (Txt_SSID.Text.Length > 15) Txt_SSID.Text = Txt_SSID.Text.Substring(0, 15);//BM 給定
                     }
-                    else if (GetModule.StartsWith(AXM_Module))
+                    else if (m_WiFiModule.StartsWith(AXM_Module))
                     {
                         bChecked = true;
                         RBtn_Others.Checked = true;
@@ -659,7 +659,7 @@ namespace WiFiTool
                         Txt_SSID.MaxLength = 31;
                         if (Txt_SSID.Text.Length > 31) Txt_SSID.Text = Txt_SSID.Text.Substring(0, 31);//BM 給定
                     }
-                    else if (GetModule.StartsWith("esp32"))
+                    else if (m_WiFiModule.StartsWith("esp32"))
                     {
                         bChecked = true;
                         RBtn_Others.Checked = true;
@@ -669,7 +669,7 @@ namespace WiFiTool
                         Txt_SSID.MaxLength = 15;
                         if (Txt_SSID.Text.Length > 15) Txt_SSID.Text = Txt_SSID.Text.Substring(0, 15);//BM 給定
                     }
-                    else if (GetModule.StartsWith("Qbit"))
+                    else if (m_WiFiModule.StartsWith("Qbit"))
                     {
                         bChecked = true;
                         RBtn_Others.Checked = true;
@@ -679,7 +679,7 @@ namespace WiFiTool
                         Txt_SSID.MaxLength = 15;
                         if (Txt_SSID.Text.Length > 15) Txt_SSID.Text = Txt_SSID.Text.Substring(0, 15);//BM 給定 
                     }
-                    else GetModule = string.Empty;
+                    else m_WiFiModule = string.Empty;
                     #endregion
 
                     break;

@@ -62,9 +62,9 @@ namespace WiFiTool
 
             // A new search drops the earlier selection so Next stays disabled until a row from the
             // new list is picked.
-            if (_getChooseItem != null)
+            if (_chosenItem != null)
             {
-                _getChooseItem = null;
+                _chosenItem = null;
                 this.wizardPage1.NextButtonEnabled = eWizardButtonState.False;
             }
 
@@ -82,7 +82,7 @@ namespace WiFiTool
         {
             string resp = "";
 
-            StringBuilder tStr = new StringBuilder();
+            StringBuilder scanReply = new StringBuilder();
             
             objectStatusChange(this.progressBarX1, true);
             objectStatusChange(this.btn_Search, false);
@@ -106,10 +106,10 @@ namespace WiFiTool
                         resp = _FrmWifi.Printer.Command.Read(true);
                         if (!string.IsNullOrEmpty(resp))
                         {
-                            tStr.Append(resp);
+                            scanReply.Append(resp);
                             // The whole buffer is re-split on every read because a reply can
                             // arrive in pieces and a line may be cut across two reads.
-                            data = tStr.ToString().Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
+                            data = scanReply.ToString().Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 
                             if (correctWifiCount == -1)
                             {
@@ -192,21 +192,21 @@ namespace WiFiTool
             }
         }
 
-        private void objectStatusChange(Control control, bool _bool)
+        private void objectStatusChange(Control control, bool status)
         {
             if (control.InvokeRequired)
-                this.Invoke(new objectStatus(objectStatusChange), control, _bool);
+                this.Invoke(new objectStatus(objectStatusChange), control, status);
             else
             {
                 // The progress bar is shown or hidden, while any other control is enabled or
                 // disabled instead.
                 if (control.GetType().Name.Equals("ProgressBarX"))
                 {
-                    control.Visible = _bool;
+                    control.Visible = status;
                 }
                 else
                 {
-                    control.Enabled = _bool;
+                    control.Enabled = status;
                 }
             }
         }
@@ -215,18 +215,18 @@ namespace WiFiTool
         {
         }
 
-        ListViewItem _getChooseItem = null;
+        ListViewItem _chosenItem = null;
         private void listViewEx1_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            _getChooseItem = e.IsSelected ? e.Item : null;
-            wizardPage1.NextButtonEnabled = (_getChooseItem != null) ? eWizardButtonState.Auto : eWizardButtonState.False;
+            _chosenItem = e.IsSelected ? e.Item : null;
+            wizardPage1.NextButtonEnabled = (_chosenItem != null) ? eWizardButtonState.Auto : eWizardButtonState.False;
         }
 
         private void wizard1_NextButtonClick(object sender, CancelEventArgs e)        
         {
-            txt_Number.Text = _getChooseItem.SubItems[0].Text;
-            txt_SSIDName.Text = _getChooseItem.SubItems[1].Text;
-            txt_Sercuity.Text = _getChooseItem.SubItems[2].Text;
+            txt_Number.Text = _chosenItem.SubItems[0].Text;
+            txt_SSIDName.Text = _chosenItem.SubItems[1].Text;
+            txt_Sercuity.Text = _chosenItem.SubItems[2].Text;
 
             lbl_Password.Visible = txt_Password.Visible = btn_ShowPwd.Visible = (txt_Sercuity.Text.ToUpper().Contains("WPA") || txt_Sercuity.Text.ToUpper().Contains("WEP"));
             txt_Password.Text = "";

@@ -53,29 +53,29 @@ namespace WiFiTool
             else
                 return strValue;
         }
-        public bool ReadBool(string Section, string Key, bool bDafaultValue)
+        public bool ReadBool(string Section, string Key, bool bDefaultValue)
         {
             string strValue = ReadString(Section, Key, "");
             if (strValue == "")
-                return bDafaultValue;
+                return bDefaultValue;
             else if (strValue.ToUpper()=="TRUE")
                 return true;
             else
                 return false;
         }
-        public int ReadInt(string Section, string Key, int nDafaultValue)
+        public int ReadInt(string Section, string Key, int nDefaultValue)
         {
             string strValue = ReadString(Section, Key, "");
             if (strValue == "")
-                return nDafaultValue;
+                return nDefaultValue;
             else
                 return int.Parse(strValue);
         }
-        public double ReadDbl(string Section, string Key, double fDafaultValue)
+        public double ReadDbl(string Section, string Key, double fDefaultValue)
         {
             string strValue = ReadString(Section, Key, "");
             if (strValue == "")
-                return fDafaultValue;
+                return fDefaultValue;
             else
                 return Double.Parse(strValue, CultureInfo.InvariantCulture);
         }

@@ -93,12 +93,12 @@ namespace WiFiTool
             LoadWepKey(ini, aes, "WepKey_3", Encryption.WepKey_3);
             LoadWepKey(ini, aes, "WepKey_4", Encryption.WepKey_4);
             Encryption.PreShareKeyEnc = ini.ReadInt("Encryption", "PreShareKeyEnc", 0);
-            Encryption.PreShareKey = aes.AES_Descrypt(ini.ReadString("Encryption", "PreShareKey", ""));
+            Encryption.PreShareKey = aes.AES_Decrypt(ini.ReadString("Encryption", "PreShareKey", ""));
 
             EAP.Enable = ini.ReadBool("EAP", "Enable", false);
             EAP.Method = ini.ReadInt("EAP", "Method", 0);
             EAP.Account = ini.ReadString("EAP", "Account", "");
-            EAP.Password = aes.AES_Descrypt(ini.ReadString("EAP", "Password", ""));
+            EAP.Password = aes.AES_Decrypt(ini.ReadString("EAP", "Password", ""));
             EAP.Interval = ini.ReadInt("EAP", "Interval", 2);
             EAP.ClientCertificate = ini.ReadString("EAP", "ClientCertificate", "");
             EAP.KeyFile = ini.ReadString("EAP", "KeyFile", "");
@@ -155,7 +155,7 @@ namespace WiFiTool
         {
             WepKey.DataLenMode = ini.ReadInt("Encryption", Key + "_DataLenMode", 0);
             WepKey.DataMode = ini.ReadInt("Encryption", Key + "_DataMode", 0);
-            WepKey.Data = aes.AES_Descrypt(ini.ReadString("Encryption", Key + "_Data", ""));
+            WepKey.Data = aes.AES_Decrypt(ini.ReadString("Encryption", Key + "_Data", ""));
         }
 
         private static void SaveWepKey(clsIniFile ini, Encrypt_AES aes, string Key, clsWepKey WepKey)
